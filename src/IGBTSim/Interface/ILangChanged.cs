@@ -1,0 +1,13 @@
+namespace IGBTSim.Interface
+{
+    /// <summary>
+    /// Language change event of IGBTSim.
+    /// </summary>
+    internal interface ILangChanged
+    {
+        /// <summary>
+        /// Language change event
+        /// </summary>
+        void CultureInfoChanged();
+    }
+}

@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+class Port
+{
+    internal static Dictionary<string, int> Ports;
+}

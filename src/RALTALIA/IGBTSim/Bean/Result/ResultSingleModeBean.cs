@@ -1,0 +1,265 @@
+using System.Collections.Generic;
+using System.Linq;
+
+using IGBTCommon.Bean;
+using IGBTCommon.Bean.Calculate;
+using IGBTCommon.Define;
+using GraphPictureBoxLibrary.bean;
+
+namespace IGBTSim.Bean.Result
+{
+	internal partial class ResultSingleModeBean
+	{
+		private void setTempGraph(
+			ModuleBean mbean,
+			UserPlotBean ubean,
+			SweepCalculationResultBean scbean)
+		{
+			// グラフ情報セット（初期化、及び、データ以外）
+			string graph_title = IGBTSim.Resources.GraphResource.Title_Y_Temp;
+			string graph_unit = IGBTSim.Resources.GraphResource.Unit_Y_Temp;
+			List<double> xvals = new List<double>();
+			GraphBean gbean = new GraphBean();
+			InitGraphBean(
+				this.Mode.Value,
+				ubean,
+				scbean,
+				graph_title,
+				graph_unit,
+				ref gbean,
+				ref xvals);
+
+			this.TempGraph = gbean;
+
+			/////////////////////////////
+			//// 各温度データセット（全モード共通）
+			/////////////////////////////
+
+			// 共通事項
+			List<double> yvals;
+			LineBean lBean;
+
+			TempGraph.AddLine_FixedY = new SupportLineBean { Name = "Tj(op)", Value = (double)mbean.Tj_Op };
+
+			yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Igbt1.Tj_Max).ToList();
+			lBean = new LineBean { PlotName = "Tj-Max(T1)" };
+			lBean.Data_X.AddRange(xvals);
+			lBean.Data_Y.AddRange(yvals);
+			TempGraph.LineBeans.Add(lBean);
+
+			yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Igbt1.Tj_Ave).ToList();
+			lBean = new LineBean { PlotName = "Tj-Ave(T1)" };
+			lBean.Data_X.AddRange(xvals);
+			lBean.Data_Y.AddRange(yvals);
+			TempGraph.LineBeans.Add(lBean);
+
+			yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Fwd1.Tj_Max).ToList();
+			lBean = new LineBean { PlotName = "Tj-Max(D1)" };
+			lBean.Data_X.AddRange(xvals);
+			lBean.Data_Y.AddRange(yvals);
+			TempGraph.LineBeans.Add(lBean);
+
+			yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Fwd1.Tj_Ave).ToList();
+			lBean = new LineBean { PlotName = "Tj-Ave(D1)" };
+			lBean.Data_X.AddRange(xvals);
+			lBean.Data_Y.AddRange(yvals);
+			TempGraph.LineBeans.Add(lBean);
+
+			yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Case1.Tc_Max).ToList();
+			lBean = new LineBean { PlotName = "Tc1-Max" };
+			lBean.Data_X.AddRange(xvals);
+			lBean.Data_Y.AddRange(yvals);
+			TempGraph.LineBeans.Add(lBean);
+
+			yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Case1.Tc_Ave).ToList();
+			lBean = new LineBean { PlotName = "Tc1-Ave" };
+			lBean.Data_X.AddRange(xvals);
+			lBean.Data_Y.AddRange(yvals);
+			TempGraph.LineBeans.Add(lBean);
+
+			yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.FwdCase1.Tc_Max).ToList();
+			lBean = new LineBean { PlotName = "TcD1-Max" };
+			lBean.Data_X.AddRange(xvals);
+			lBean.Data_Y.AddRange(yvals);
+			TempGraph.LineBeans.Add(lBean);
+
+			yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.FwdCase1.Tc_Ave).ToList();
+			lBean = new LineBean { PlotName = "TcD1-Ave" };
+			lBean.Data_X.AddRange(xvals);
+			lBean.Data_Y.AddRange(yvals);
+			TempGraph.LineBeans.Add(lBean);
+
+			if (this.Mode == DefVal.ModeEnum.SW2in1 || this.Mode == DefVal.ModeEnum.ON2in1
+				|| this.Mode == DefVal.ModeEnum.REC2in1 || this.Mode == DefVal.ModeEnum.CON2in1
+				|| this.Mode == DefVal.ModeEnum.SS2in1
+				|| this.Mode == DefVal.ModeEnum.SW2in1_FourSeries || this.Mode == DefVal.ModeEnum.ON2in1_FourSeries
+				|| this.Mode == DefVal.ModeEnum.REC2in1_FourSeries || this.Mode == DefVal.ModeEnum.CON2in1_FourSeries
+				|| this.Mode == DefVal.ModeEnum.SW3in1 || this.Mode == DefVal.ModeEnum.ON3in1
+				|| this.Mode == DefVal.ModeEnum.REC3in1 || this.Mode == DefVal.ModeEnum.CON3in1
+				|| this.Mode == DefVal.ModeEnum.SS3in1
+				|| this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
+				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			{
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Igbt2.Tj_Max).ToList();
+				lBean = new LineBean { PlotName = "Tj-Max(T2)" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Igbt2.Tj_Ave).ToList();
+				lBean = new LineBean { PlotName = "Tj-Ave(T2)" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+			}
+
+			if (this.Mode == DefVal.ModeEnum.SW2in1
+				|| this.Mode == DefVal.ModeEnum.SW2in1_FourSeries || this.Mode == DefVal.ModeEnum.ON2in1_FourSeries
+				|| this.Mode == DefVal.ModeEnum.REC2in1_FourSeries || this.Mode == DefVal.ModeEnum.CON2in1_FourSeries
+				|| this.Mode == DefVal.ModeEnum.SW3in1 || this.Mode == DefVal.ModeEnum.ON3in1
+				|| this.Mode == DefVal.ModeEnum.REC3in1 || this.Mode == DefVal.ModeEnum.CON3in1
+				|| this.Mode == DefVal.ModeEnum.SS3in1
+				|| this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
+				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			{
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Fwd2.Tj_Max).ToList();
+				lBean = new LineBean { PlotName = "Tj-Max(D2)" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Fwd2.Tj_Ave).ToList();
+				lBean = new LineBean { PlotName = "Tj-Ave(D2)" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+			}
+
+			if (this.Mode == DefVal.ModeEnum.SW2in1 || this.Mode == DefVal.ModeEnum.ON2in1
+				|| this.Mode == DefVal.ModeEnum.REC2in1 || this.Mode == DefVal.ModeEnum.CON2in1
+				|| this.Mode == DefVal.ModeEnum.SS2in1
+				|| this.Mode == DefVal.ModeEnum.SW2in1_FourSeries || this.Mode == DefVal.ModeEnum.ON2in1_FourSeries
+				|| this.Mode == DefVal.ModeEnum.REC2in1_FourSeries || this.Mode == DefVal.ModeEnum.CON2in1_FourSeries
+				|| this.Mode == DefVal.ModeEnum.SW3in1 || this.Mode == DefVal.ModeEnum.ON3in1
+				|| this.Mode == DefVal.ModeEnum.REC3in1 || this.Mode == DefVal.ModeEnum.CON3in1
+				|| this.Mode == DefVal.ModeEnum.SS3in1
+				|| this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
+				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			{
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Case2.Tc_Max).ToList();
+				lBean = new LineBean { PlotName = "Tc2-Max" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Case2.Tc_Ave).ToList();
+				lBean = new LineBean { PlotName = "Tc2-Ave" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+			}
+
+			if (this.Mode == DefVal.ModeEnum.SW2in1
+				|| this.Mode == DefVal.ModeEnum.SW2in1_FourSeries || this.Mode == DefVal.ModeEnum.ON2in1_FourSeries
+				|| this.Mode == DefVal.ModeEnum.REC2in1_FourSeries || this.Mode == DefVal.ModeEnum.CON2in1_FourSeries
+				|| this.Mode == DefVal.ModeEnum.SW3in1 || this.Mode == DefVal.ModeEnum.ON3in1
+				|| this.Mode == DefVal.ModeEnum.REC3in1 || this.Mode == DefVal.ModeEnum.CON3in1
+				|| this.Mode == DefVal.ModeEnum.SS3in1
+				|| this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
+				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			{
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.FwdCase2.Tc_Max).ToList();
+				lBean = new LineBean { PlotName = "TcD2-Max" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.FwdCase2.Tc_Ave).ToList();
+				lBean = new LineBean { PlotName = "TcD2-Ave" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+			}
+
+			if (this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
+				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			{
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Igbt5.Tj_Max).ToList();
+				lBean = new LineBean { PlotName = "Tj-Max(T5)" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Igbt5.Tj_Ave).ToList();
+				lBean = new LineBean { PlotName = "Tj-Ave(T5)" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+			}
+
+			if (this.Mode == DefVal.ModeEnum.SW3in1 || this.Mode == DefVal.ModeEnum.ON3in1
+				|| this.Mode == DefVal.ModeEnum.REC3in1 || this.Mode == DefVal.ModeEnum.CON3in1
+				|| this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
+				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			{
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Fwd5.Tj_Max).ToList();
+				lBean = new LineBean { PlotName = "Tj-Max(D5)" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Fwd5.Tj_Ave).ToList();
+				lBean = new LineBean { PlotName = "Tj-Ave(D5)" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+			}
+
+			if (this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
+				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			{
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Case5.Tc_Max).ToList();
+				lBean = new LineBean { PlotName = "Tc5-Max" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Case5.Tc_Ave).ToList();
+				lBean = new LineBean { PlotName = "Tc5-Ave" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+			}
+
+			if (this.Mode == DefVal.ModeEnum.SW3in1 || this.Mode == DefVal.ModeEnum.ON3in1
+				|| this.Mode == DefVal.ModeEnum.REC3in1 || this.Mode == DefVal.ModeEnum.CON3in1
+				|| this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
+				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			{
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.FwdCase5.Tc_Max).ToList();
+				lBean = new LineBean { PlotName = "TcD5-Max" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+
+				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.FwdCase5.Tc_Ave).ToList();
+				lBean = new LineBean { PlotName = "TcD5-Ave" };
+				lBean.Data_X.AddRange(xvals);
+				lBean.Data_Y.AddRange(yvals);
+				TempGraph.LineBeans.Add(lBean);
+			}
+
+			yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Tf_Max).ToList();
+			lBean = new LineBean { PlotName = "Tf-Max" };
+			lBean.Data_X.AddRange(xvals);
+			lBean.Data_Y.AddRange(yvals);
+			TempGraph.LineBeans.Add(lBean);
+
+			yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Tf_Ave).ToList();
+			lBean = new LineBean { PlotName = "Tf-Ave" };
+			lBean.Data_X.AddRange(xvals);
+			lBean.Data_Y.AddRange(yvals);
+			TempGraph.LineBeans.Add(lBean);
+		}
+	}
+}
