@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using IGBTCommon.Bean;
 using IGBTCommon.Define;
-using IGBTCommon.DB;
 
 namespace IGBTSim.Interface
 {

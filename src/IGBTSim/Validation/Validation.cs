@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using IGBTCommon.Define;
-using IGBTCommon.IO;
 using IGBTCommon.Bean;
 
 namespace IGBTSim

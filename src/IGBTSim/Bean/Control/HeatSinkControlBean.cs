@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using IGBTSim.Bean.Property;
 
 namespace IGBTSim.Bean.Control
 {

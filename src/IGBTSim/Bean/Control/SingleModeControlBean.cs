@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using IGBTSim.Bean.Property;
 
 namespace IGBTSim.Bean.Control
 {
