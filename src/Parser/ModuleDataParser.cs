@@ -1574,7 +1574,7 @@ namespace IGBTSim.Parser
                 case ModuleDataEnum.DataPerTj__T5_E_VS_Rg__Crgrr_T5_25_2:
                     index = cnt - (int)ModuleDataEnum.DataPerTj__T5_E_VS_Rg__Crgrr_T5_25_0;
                     key = DefVal.KEY_Tj_25;
-                    mbean.DataPerTjList[key].MainSW_E_VS_Rg.Crgrr[index] = getValue<double>(mbean.DataPerTjList[key].MainSW_E_VS_Rg.Crgrr[index], row[cnt]);
+                    mbean.DataPerTjList[key].T5_E_VS_Rg.Crgrr[index] = getValue<double>(mbean.DataPerTjList[key].T5_E_VS_Rg.Crgrr[index], row[cnt]);
                     break;
                 case ModuleDataEnum.DataPerTj__Iv_T5_125_0:
                 case ModuleDataEnum.DataPerTj__Iv_T5_125_1:
@@ -1627,7 +1627,7 @@ namespace IGBTSim.Parser
                 case ModuleDataEnum.DataPerTj__T5_E_VS_Rg__Crgrr_T5_125_2:
                     index = cnt - (int)ModuleDataEnum.DataPerTj__T5_E_VS_Rg__Crgrr_T5_125_0;
                     key = DefVal.KEY_Tj_125;
-                    mbean.DataPerTjList[key].MainSW_E_VS_Rg.Crgrr[index] = getValue<double>(mbean.DataPerTjList[key].MainSW_E_VS_Rg.Crgrr[index], row[cnt]);
+                    mbean.DataPerTjList[key].T5_E_VS_Rg.Crgrr[index] = getValue<double>(mbean.DataPerTjList[key].T5_E_VS_Rg.Crgrr[index], row[cnt]);
                     break;
                 case ModuleDataEnum.DataPerTj__Iv_T5_150_0:
                 case ModuleDataEnum.DataPerTj__Iv_T5_150_1:
@@ -1680,7 +1680,7 @@ namespace IGBTSim.Parser
                 case ModuleDataEnum.DataPerTj__T5_E_VS_Rg__Crgrr_T5_150_2:
                     index = cnt - (int)ModuleDataEnum.DataPerTj__T5_E_VS_Rg__Crgrr_T5_150_0;
                     key = DefVal.KEY_Tj_150;
-                    mbean.DataPerTjList[key].MainSW_E_VS_Rg.Crgrr[index] = getValue<double>(mbean.DataPerTjList[key].MainSW_E_VS_Rg.Crgrr[index], row[cnt]);
+                    mbean.DataPerTjList[key].T5_E_VS_Rg.Crgrr[index] = getValue<double>(mbean.DataPerTjList[key].T5_E_VS_Rg.Crgrr[index], row[cnt]);
                     break;
                 case ModuleDataEnum.DataPerTj__Iv_T5_175_0:
                 case ModuleDataEnum.DataPerTj__Iv_T5_175_1:
@@ -1733,7 +1733,7 @@ namespace IGBTSim.Parser
                 case ModuleDataEnum.DataPerTj__T5_E_VS_Rg__Crgrr_T5_175_2:
                     index = cnt - (int)ModuleDataEnum.DataPerTj__T5_E_VS_Rg__Crgrr_T5_175_0;
                     key = DefVal.KEY_Tj_175;
-                    mbean.DataPerTjList[key].MainSW_E_VS_Rg.Crgrr[index] = getValue<double>(mbean.DataPerTjList[key].MainSW_E_VS_Rg.Crgrr[index], row[cnt]);
+                    mbean.DataPerTjList[key].T5_E_VS_Rg.Crgrr[index] = getValue<double>(mbean.DataPerTjList[key].T5_E_VS_Rg.Crgrr[index], row[cnt]);
                     break;
                 case ModuleDataEnum.DataPerTj__T5_E_VS_Vge__Cvgon_125_0:
                 case ModuleDataEnum.DataPerTj__T5_E_VS_Vge__Cvgon_125_1:
