@@ -15,6 +15,8 @@ namespace IGBTSim
 
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(ErrorHandle.CurrentDomain_UnhandledException);
+            // Mono はメッセージループ内の例外を ThrowException 指定でも ThreadException に渡すため、同じ処理に回す
+            Application.ThreadException += (s, e) => ErrorHandle.CurrentDomain_UnhandledException(s, new UnhandledExceptionEventArgs(e.Exception, true));
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
