@@ -37,9 +37,12 @@ namespace IGBTSim
             this.tabSelectModule = new System.Windows.Forms.TabPage();
             this.selectModuleControl = new IGBTSim.Controls.SelectModuleControl();
             this.tabHeatSink = new System.Windows.Forms.TabPage();
+            this.tabCycleMode = new System.Windows.Forms.TabPage();
+            this.cycleModeControl = new IGBTSim.Controls.CycleModeControl();
             this.menuMain.SuspendLayout();
             this.tabMain.SuspendLayout();
             this.tabSelectModule.SuspendLayout();
+            this.tabCycleMode.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuMain
@@ -63,6 +66,7 @@ namespace IGBTSim
             // 
             this.tabMain.Controls.Add(this.tabSelectModule);
             this.tabMain.Controls.Add(this.tabHeatSink);
+            this.tabMain.Controls.Add(this.tabCycleMode);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabMain.Name = "tabMain";
             this.tabMain.SelectedIndex = 0;
@@ -82,6 +86,15 @@ namespace IGBTSim
             this.tabHeatSink.Padding = new System.Windows.Forms.Padding(3);
             resources.ApplyResources(this.tabHeatSink, "tabHeatSink");
             // 
+            // tabCycleMode
+            // 
+            this.tabCycleMode.Controls.Add(this.cycleModeControl);
+            this.tabCycleMode.Name = "tabCycleMode";
+            this.tabCycleMode.Padding = new System.Windows.Forms.Padding(3);
+            resources.ApplyResources(this.tabCycleMode, "tabCycleMode");
+            this.cycleModeControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cycleModeControl.Name = "cycleModeControl";
+            // 
             // MainForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -92,10 +105,13 @@ namespace IGBTSim
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             resources.ApplyResources(this, "$this");
+            this.Load += new System.EventHandler(this.MainForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.menuMain.ResumeLayout(false);
             this.menuMain.PerformLayout();
             this.tabMain.ResumeLayout(false);
             this.tabSelectModule.ResumeLayout(false);
+            this.tabCycleMode.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -111,5 +127,7 @@ namespace IGBTSim
         private System.Windows.Forms.TabPage tabSelectModule;
         private IGBTSim.Controls.SelectModuleControl selectModuleControl;
         private System.Windows.Forms.TabPage tabHeatSink;
+        private System.Windows.Forms.TabPage tabCycleMode;
+        private IGBTSim.Controls.CycleModeControl cycleModeControl;
     }
 }

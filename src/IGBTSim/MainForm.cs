@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using IGBTCommon.Bean;
 using IGBTCommon.Define;
+using IGBTSim.Error;
 using IGBTSim.Parser;
 using IGBTSim.Util;
 
@@ -14,6 +15,11 @@ namespace IGBTSim
     /// </summary>
     public partial class MainForm : Form
     {
+        /// <summary>
+        /// 前回の入力値を保存するファイル（実行ファイルと同じフォルダ）
+        /// </summary>
+        internal const string FILE_PREVIOUS = "PreviousSettings.xml";
+
         /// <summary>
         /// モジュールデータ一覧
         /// </summary>
@@ -26,6 +32,36 @@ namespace IGBTSim
         {
             mbeanList = ModuleDataParser.parse(new FileInfo(DefVal.FILE_MODULE));
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// 起動時：前回の入力値を復元する
+        /// </summary>
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                PreviousSettingsUtil.Load(new FileInfo(XmlHelper.getFilePath(FILE_PREVIOUS)), this);
+            }
+            catch (Exception ex)
+            {
+                ErrorHandle.Occurred(ex);
+            }
+        }
+
+        /// <summary>
+        /// 終了時：入力値を保存する
+        /// </summary>
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            try
+            {
+                PreviousSettingsUtil.Save(new FileInfo(XmlHelper.getFilePath(FILE_PREVIOUS)), this);
+            }
+            catch (Exception ex)
+            {
+                ErrorHandle.Occurred(ex);
+            }
         }
 
         /// <summary>

@@ -544,7 +544,8 @@ namespace IGBTSim.Util
             {
                 if (cell.OwningColumn is DataGridViewComboBoxColumn)
                 {
-                    List<object> keyValues = ((DataGridViewComboBoxColumn)owningcolumn).Items.Cast<System.Data.DataRowView>().Select(item => item.Row[KEY_VALUE]).ToList();
+                    // 項目はセルから取る（Mono では列の Items にデータソースの行が入らない）
+                    List<object> keyValues = ((DataGridViewComboBoxCell)cell).Items.Cast<System.Data.DataRowView>().Select(item => item.Row[KEY_VALUE]).ToList();
                     if (!keyValues.Contains(value))
                     {
                         // setしようとした値が存在しない場合はsetしない

@@ -1,0 +1,586 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using IGBTCommon.Bean;
+using IGBTCommon.Bean.Calculate;
+using IGBTCommon.Logic;
+using IGBTSim.Bean.Control;
+using IGBTSim.Error;
+using IGBTSim.Interface;
+using IGBTSim.Resources;
+using IGBTSim.Util;
+using ModeEnum = IGBTCommon.Define.DefVal.ModeEnum;
+using CtlType = IGBTSim.Util.DgvController.DGVControlTypeEnum;
+
+namespace IGBTSim.Controls
+{
+    /// <summary>
+    /// サイクルモード：運転パターン（時刻ごとの動作条件の表）と共通条件の入力
+    /// </summary>
+    public partial class CycleModeControl : UserControl, IIGBTControl, IPrevious, IModuleSelectChanged, ILangChanged
+    {
+        /// <summary>
+        /// 0 行目（サイクル開始前の状態）の時刻欄
+        /// </summary>
+        internal const string TIME_ROW0 = "-∞≦t<0";
+
+        /// <summary>
+        /// 計算できる最大行数（これを超える表は分割計算）
+        /// </summary>
+        internal const int MAX_ROWS = 2047;
+
+        /// <summary>
+        /// モード列の項目（CommonResource ModeItem_*）
+        /// </summary>
+        private static readonly string[] MODE_ITEMS =
+        {
+            "Three_phase_Sinusoidal", "Three_phase_Space_Vector", "Three_phase_3rd_Harmonic_Injection", "Two_phase_A", "Two_phase_B_Siri", "DC_Lock_3_phase",
+            "Buck_Chopper_Single", "Boost_Chopper_Single",
+            "AT_NPC_Sinusoidal", "AT_NPC_Space_Vector", "AT_NPC_3rd_Harmonic_Injection", "AT_NPC_Two_phase_A",
+            "I_NPC_Sinusoidal", "I_NPC_Space_Vector", "I_NPC_3rd_Harmonic_Injection", "I_NPC_Two_phase_A",
+            "T_NPC_Sinusoidal", "T_NPC_Space_Vector", "T_NPC_3rd_Harmonic_Injection", "T_NPC_Two_phase_A",
+            "A_NPC_Sinusoidal", "A_NPC_Space_Vector", "A_NPC_3rd_Harmonic_Injection", "A_NPC_Two_phase_A",
+        };
+
+        /// <summary>
+        /// モード列の値（MODE_ITEMS と同じ並び）
+        /// </summary>
+        private static readonly ModeEnum[] MODES =
+        {
+            ModeEnum.A_DC_AC, ModeEnum.A_2PhA_DC_AC, ModeEnum.A_2PhB_DC_AC, ModeEnum.A_3PhA_DC_AC, ModeEnum.A_3PhB_DC_AC, ModeEnum.A_DC_AC_Lock,
+            ModeEnum.A_Chop_Buck_DCDC, ModeEnum.A_Chop_Boost_DCDC,
+            ModeEnum.A_3PhA_DC_AC_AT_NPC, ModeEnum.A_3PhB_DC_AC_AT_NPC, ModeEnum.A_2PhA_DC_AC_AT_NPC, ModeEnum.A_2PhB_DC_AC_AT_NPC,
+            ModeEnum.A_3PhA_DC_AC_I_NPC, ModeEnum.A_3PhB_DC_AC_I_NPC, ModeEnum.A_2PhA_DC_AC_I_NPC, ModeEnum.A_2PhB_DC_AC_I_NPC,
+            ModeEnum.NPC_CLASS_T_3PhA_DC_AC, ModeEnum.NPC_CLASS_T_3PhB_DC_AC, ModeEnum.NPC_CLASS_T_2PhA_DC_AC, ModeEnum.NPC_CLASS_T_2PhB_DC_AC,
+            ModeEnum.NPC_CLASS_A_3PhA_DC_AC, ModeEnum.NPC_CLASS_A_3PhB_DC_AC, ModeEnum.NPC_CLASS_A_2PhA_DC_AC, ModeEnum.NPC_CLASS_A_2PhB_DC_AC,
+        };
+
+        /// <summary>
+        /// 選択中のモジュール
+        /// </summary>
+        private ModuleBean mbean;
+
+        /// <summary>
+        /// 表の編集（コピー・貼り付け・挿入・削除）
+        /// </summary>
+        private readonly DgvController dgvc;
+
+        /// <summary>
+        /// モード列の項目（表示と値）。値は動作モードの数値の文字列（空の項目はクリア用）
+        /// </summary>
+        private readonly DataTable modeTable = new DataTable();
+
+        /// <summary>
+        /// 最後にコピー・切り取りした範囲（貼り付けの対象を限定する）と、そのときの文字列
+        /// </summary>
+        private DgvController.DGVControlInfo copiedInfo;
+        private string copiedText;
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public CycleModeControl()
+        {
+            InitializeComponent();
+            dgvc = new DgvController(dgvCycle);
+            modeTable.Columns.Add(DgvController.KEY_DISPLAY, typeof(string));
+            modeTable.Columns.Add(DgvController.KEY_VALUE, typeof(string));
+            modeTable.Rows.Add(string.Empty, string.Empty);
+            foreach (ModeEnum m in MODES)
+            {
+                modeTable.Rows.Add(null, ((int)m).ToString());
+            }
+            colMode.DisplayMember = DgvController.KEY_DISPLAY;
+            colMode.ValueMember = DgvController.KEY_VALUE;
+            colMode.DataSource = modeTable;
+            chkTjDependency.Checked = true;
+            ((ILangChanged)this).CultureInfoChanged();
+            dgvCycle.Rows.Add();
+        }
+
+        /// <summary>
+        /// 直流のモード（直流ロック、チョッパ）か
+        /// </summary>
+        private static bool isDc(ModeEnum? mode)
+        {
+            return mode == ModeEnum.A_Chop_Buck_DCDC || mode == ModeEnum.A_Chop_Boost_DCDC || mode == ModeEnum.A_DC_AC_Lock;
+        }
+
+        /// <summary>
+        /// T2 をスイッチングするモード（昇圧チョッパ、3レベル回路）か
+        /// </summary>
+        private static bool hasT2(ModeEnum? mode)
+        {
+            return mode == ModeEnum.A_Chop_Boost_DCDC || (mode != null && Array.IndexOf(MODES, mode.Value) > 7);
+        }
+
+        #region 表
+
+        /// <summary>
+        /// 入力行（新規行を除く）
+        /// </summary>
+        private List<DataGridViewRow> dataRows()
+        {
+            return dgvCycle.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+        }
+
+        private static string text(DataGridViewRow row, DataGridViewColumn col)
+        {
+            return Convert.ToString(row.Cells[col.Index].Value).Trim();
+        }
+
+        private static ModeEnum? modeOf(DataGridViewRow row, DataGridViewColumn col)
+        {
+            int v;
+            return int.TryParse(text(row, col), out v) && Enum.IsDefined(typeof(ModeEnum), v) ? (ModeEnum?)v : null;
+        }
+
+        /// <summary>
+        /// 行番号を振り直し、0 行目の時刻欄を「-∞≦t&lt;0」（編集不可）にする
+        /// </summary>
+        private void renumber()
+        {
+            foreach (DataGridViewRow r in dataRows())
+            {
+                r.Cells[colNo.Index].Value = (r.Index + 1).ToString();
+            }
+            if (dgvCycle.RowCount > 0 && !dgvCycle.Rows[0].IsNewRow)
+            {
+                dgvCycle[colTime.Index, 0].Value = TIME_ROW0;
+                dgvCycle[colTime.Index, 0].ReadOnly = true;
+            }
+        }
+
+        /// <summary>
+        /// 指定行を選択して表示する
+        /// </summary>
+        private void selectRow(int index)
+        {
+            if (index < 0 || index >= dgvCycle.RowCount) return;
+            dgvCycle.ClearSelection();
+            dgvCycle.CurrentCell = dgvCycle[colTime.Index, index];
+            dgvCycle.Rows[index].Selected = true;
+        }
+
+        private void dgvCycle_RowsChanged(object sender, EventArgs e)
+        {
+            renumber();
+        }
+
+        private void dgvCycle_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+        }
+
+        /// <summary>
+        /// Ctrl+C / Ctrl+X / Ctrl+V / Delete を右クリックメニューと同じ処理にする
+        /// </summary>
+        private void dgvCycle_KeyDown(object sender, KeyEventArgs e)
+        {
+            ToolStripMenuItem item = e.Control && e.KeyCode == Keys.C ? menuCopy
+                : e.Control && e.KeyCode == Keys.X ? menuCut
+                : e.Control && e.KeyCode == Keys.V ? menuPaste
+                : e.KeyCode == Keys.Delete ? menuClear : null;
+            if (item != null)
+            {
+                item.PerformClick();
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// 選択範囲をクリップボードにコピーし、範囲を覚える（矩形でなければ何もしない）
+        /// </summary>
+        private void copy(CtlType type)
+        {
+            DgvController.DGVControlInfo info = dgvc.getselectedcells(type);
+            if (!info.isControl) return;
+            copiedInfo = info;
+            copiedText = dgvc.copytoclip(info);
+            Clipboard.SetText(copiedText);
+        }
+
+        /// <summary>
+        /// 貼り付けの元：この表でコピー・切り取りした文字列のままならその範囲、他から来た文字列なら指定なし
+        /// </summary>
+        private DgvController.DGVControlInfo pasteSource()
+        {
+            return copiedInfo != null && Clipboard.GetText() == copiedText ? copiedInfo : new DgvController.DGVControlInfo(CtlType.NONE);
+        }
+
+        private void menuCopy_Click(object sender, EventArgs e)
+        {
+            copy(CtlType.COPY);
+        }
+
+        private void menuCut_Click(object sender, EventArgs e)
+        {
+            copy(CtlType.CUT);
+        }
+
+        /// <summary>
+        /// 貼り付け：1セルを選んで複数行を貼るときは、新規行に掛からないよう先に行を足す（足した行に選択が移らないよう選び直す）
+        /// </summary>
+        private void menuPaste_Click(object sender, EventArgs e)
+        {
+            DgvController.DGVControlInfo sel = dgvc.getselectedcells(CtlType.PASTE);
+            string clip = Clipboard.GetText();
+            if (sel.XYIdxs.Count == 1 && !string.IsNullOrEmpty(clip))
+            {
+                int needed = sel.YMinIdx + dgvc.getclip(clip).Length;
+                while (dataRows().Count < needed)
+                {
+                    dgvCycle.Rows.Add();
+                }
+                dgvCycle.ClearSelection();
+                dgvc.reselectcells(sel);
+            }
+            DgvController.DGVControlInfo source = pasteSource();
+            dgvc.Paste(source);
+            if (source.ControlType == CtlType.CUT)
+            {
+                copiedInfo = null;
+            }
+        }
+
+        private void menuInsert_Click(object sender, EventArgs e)
+        {
+            dgvc.insert(dgvc.getselectedcells(CtlType.INSERT));
+        }
+
+        private void menuInsertCopy_Click(object sender, EventArgs e)
+        {
+            dgvc.insertcopy(pasteSource(), dgvc.getselectedcells(CtlType.INSERTCOPY));
+        }
+
+        private void menuClear_Click(object sender, EventArgs e)
+        {
+            dgvc.clear(dgvc.getselectedcells(CtlType.CLEAR), new Dictionary<int, object>());
+        }
+
+        private void menuDelete_Click(object sender, EventArgs e)
+        {
+            dgvc.delete(dgvc.getselectedcells(CtlType.DELETE));
+        }
+
+        #endregion
+
+        #region 計算
+
+        private void chkTjDependency_CheckedChanged(object sender, EventArgs e)
+        {
+            lblCalcTj.Enabled = txtCalcTj.Enabled = !chkTjDependency.Checked;
+        }
+
+        /// <summary>
+        /// 同じフォームのモジュール選択・放熱条件・このコントロールのバリデーション（モジュール未選択ならそのメッセージのみ）
+        /// </summary>
+        /// <returns>メッセージ一覧（空なら計算できる）</returns>
+        internal List<string> ValidateAll()
+        {
+            var ucs = new List<UserControl>();
+            UserControlHelper.getUserControl(ParentForm ?? (Control)this, ref ucs);
+            var msgs = new List<string>();
+            foreach (IIGBTControl c in ucs.OfType<SelectModuleControl>())
+            {
+                msgs.AddRange(c.Validation(this));
+            }
+            if (msgs.Count == 0)
+            {
+                foreach (IIGBTControl c in ucs.OfType<HeatSinkControl>())
+                {
+                    msgs.AddRange(c.Validation(this));
+                }
+                msgs.AddRange(((IIGBTControl)this).Validation(this));
+            }
+            return msgs;
+        }
+
+        /// <summary>
+        /// 入力値で計算し、結果画面を作る（表示はしない）
+        /// </summary>
+        /// <returns>結果画面</returns>
+        internal ResultCycleModeForm Calculate()
+        {
+            var ucs = new List<UserControl>();
+            UserControlHelper.getUserControl(ParentForm, ref ucs);
+            Func<string, double> d = HeatSinkControl.ToDouble;
+            var common = new UserPlotBean { IsTjDependencyOn = chkTjDependency.Checked, CalcTj = d(txtCalcTj.Text) };
+            common.Input.VgeMinus.Value = d(txtVgeMinus.Text);
+            common.Rg.Rg_On.Value = d(txtRgOn.Text);
+            common.Rg.Rg_Off.Value = d(txtRgOff.Text);
+            common.Rg.Rg_On_R.Value = d(txtRgOnR.Text);
+            common.Rg.Rg_Off_R.Value = d(txtRgOffR.Text);
+            common.Input.IGBTConduction = d(txtIGBTConduction.Text);
+            common.Input.IGBTTurnOn = d(txtIGBTTurnOn.Text);
+            common.Input.IGBTTurnOff = d(txtIGBTTurnOff.Text);
+            common.Input.FWDConduction = d(txtFWDConduction.Text);
+            common.Input.FWDRecovery = d(txtFWDRecovery.Text);
+            common.Input.Parallel = (int)d(txtParallel.Text);
+            ucs.OfType<HeatSinkControl>().First().SetUserPlot(common);
+            var cbean = new CycleUserPlotBean(common, chkCyclic.Checked);
+            foreach (DataGridViewRow r in dataRows())
+            {
+                cbean.AddRow(r.Index == 0 ? (double?)null : d(text(r, colTime)), d(text(r, colFo)), d(text(r, colFsw)), d(text(r, colIo)),
+                    d(text(r, colPf)), d(text(r, colModRate)), d(text(r, colVdc)), modeOf(r, colMode).Value, d(text(r, colDuty)));
+            }
+            return new ResultCycleModeForm(mbean, cbean, Calculator.CalculateCycle(mbean, cbean));
+        }
+
+        /// <summary>
+        /// 計算ボタン：全コントロールを検証し、メッセージがあれば表示して終わる。無ければ計算して結果画面を開く
+        /// </summary>
+        private void btnCalculate_Click(object sender, EventArgs e)
+        {
+            List<string> msgs = ValidateAll();
+            if (msgs.Count > 0)
+            {
+                ErrorHandle.ShowMessage(string.Join(Environment.NewLine, msgs));
+                return;
+            }
+            Calculate().Show();
+        }
+
+        #endregion
+
+        #region IIGBTControlインターフェースの実装
+
+        /// <summary>
+        /// 入力値のバリデーション。表は最初に誤りのある行のみ報告し、その行を選択する
+        /// </summary>
+        /// <returns>複数のメッセージ</returns>
+        List<string> IIGBTControl.Validation(Control sender)
+        {
+            var msgs = new List<string>();
+            string msg = Validation.ValidateMdl(mbean);
+            if (msg != null)
+            {
+                msgs.Add(msg);
+                return msgs;
+            }
+            List<DataGridViewRow> rows = dataRows();
+            bool t2 = rows.Any(r => hasT2(modeOf(r, colMode)));
+            Action<Label, TextBox, Func<string, string>> check = (lbl, t, validate) =>
+            {
+                if (t.Enabled) HeatSinkControl.AddMessage(msgs, lbl.Text, validate(t.Text.Trim()));
+            };
+            check(lblRgOn, txtRgOn, s => Validation.ValidateRgOn(s, mbean));
+            check(lblRgOff, txtRgOff, s => Validation.ValidateRgOff(s, mbean));
+            if (t2)
+            {
+                check(lblRgOnR, txtRgOnR, s => Validation.ValidateRgOnR(s, mbean));
+                check(lblRgOffR, txtRgOffR, s => Validation.ValidateRgOffR(s, mbean));
+            }
+            check(lblVgeMinus, txtVgeMinus, Validation.ValidateVgeMinus);
+            check(lblIGBTConduction, txtIGBTConduction, Validation.ValidateIGBTConduction);
+            check(lblIGBTTurnOn, txtIGBTTurnOn, Validation.ValidateIGBTTurnOn);
+            check(lblIGBTTurnOff, txtIGBTTurnOff, Validation.ValidateIGBTTurnOff);
+            check(lblFWDConduction, txtFWDConduction, Validation.ValidateFWDConduction);
+            check(lblFWDRecovery, txtFWDRecovery, Validation.ValidateFWDRecovery);
+            check(lblParallel, txtParallel, Validation.ValidateParallel);
+            check(lblCalcTj, txtCalcTj, Validation.ValidateTc);
+            if (rows.Count > MAX_ROWS)
+            {
+                msgs.Add(string.Format("{0} ({1} > {2})", ErrorResource.Err_Validation_CycleDataNumber, rows.Count, MAX_ROWS));
+                return msgs;
+            }
+
+            double parallel = Math.Max(1, HeatSinkControl.ToDouble(txtParallel.Text));
+            foreach (DataGridViewRow r in rows)
+            {
+                var rowMsgs = new List<string>();
+                ModeEnum? mode = modeOf(r, colMode);
+                Action<DataGridViewColumn, Func<string, string>> cell = (c, validate) =>
+                    HeatSinkControl.AddMessage(rowMsgs, string.Format("No.{0} {1}", r.Index + 1, c.HeaderText), validate(text(r, c)));
+                if (r.Index > 0) cell(colTime, Validation.ValidateTime);
+                cell(colMode, s => Validation.ValidateMode(mode));
+                if (mode != null)
+                {
+                    if (isDc(mode))
+                    {
+                        cell(colDuty, Validation.ValidateDuty);
+                    }
+                    else
+                    {
+                        cell(colFo, Validation.ValidateFo);
+                        cell(colPf, Validation.ValidatePf);
+                        cell(colModRate, s => Validation.ValidateModIdx(s, mode));
+                    }
+                    cell(colFsw, Validation.ValidateFsw);
+                    cell(colIo, s => Validation.ValidateIo(s, mbean, mode, parallel));
+                    cell(colVdc, s => Validation.ValidateVdc(s, mbean));
+                }
+                if (rowMsgs.Count > 0)
+                {
+                    selectRow(r.Index);
+                    msgs.AddRange(rowMsgs);
+                    return msgs;
+                }
+            }
+
+            var bean = (CycleModeControlBean)((IIGBTControl)this).getInfo();
+            int idx = 0;
+            msg = Validation.ValidateTimeAllZero(bean, ref idx) ?? Validation.ValidateTimeIllegal(bean, ref idx);
+            if (msg != null)
+            {
+                selectRow(idx - 1);
+                HeatSinkControl.AddMessage(msgs, string.Format("No.{0} {1}", idx, colTime.HeaderText), msg);
+            }
+            return msgs;
+        }
+
+        /// <summary>
+        /// 入力情報ビーンの取得（0 行目の時刻は 0）
+        /// </summary>
+        /// <returns>CycleModeControlBean</returns>
+        object IIGBTControl.getInfo()
+        {
+            var bean = new CycleModeControlBean
+            {
+                IsTjDependencyOn = chkTjDependency.Checked,
+                RgOn = txtRgOn.Text,
+                RgOff = txtRgOff.Text,
+                RgOnR = txtRgOnR.Text,
+                RgOffR = txtRgOffR.Text,
+                VgeMinus = txtVgeMinus.Text,
+                IsBoundaryCondCyclic = chkCyclic.Checked,
+                CalcTj = txtCalcTj.Text,
+                IGBTConduction = txtIGBTConduction.Text,
+                IGBTTurnOn = txtIGBTTurnOn.Text,
+                IGBTTurnOff = txtIGBTTurnOff.Text,
+                FWDConduction = txtFWDConduction.Text,
+                FWDRecovery = txtFWDRecovery.Text,
+                Parallel = txtParallel.Text,
+            };
+            foreach (DataGridViewRow r in dataRows())
+            {
+                bean.RowDatas.Add(new CycleModeControlBean.DGVRowData
+                {
+                    Time = r.Index == 0 ? "0" : text(r, colTime),
+                    Fo = text(r, colFo),
+                    Fsw = text(r, colFsw),
+                    Io = text(r, colIo),
+                    Pf = text(r, colPf),
+                    ModRate = text(r, colModRate),
+                    Vdc = text(r, colVdc),
+                    Mode = text(r, colMode),
+                    Duty = text(r, colDuty),
+                });
+            }
+            return bean;
+        }
+
+        #endregion
+
+        #region IPreviousインターフェースの実装
+
+        /// <summary>
+        /// 直前データの保存
+        /// </summary>
+        void IPrevious.SavePreviousDataEvent(ref object bean)
+        {
+            if (bean is CycleModeControlBean)
+            {
+                ((CycleModeControlBean)bean).setData((CycleModeControlBean)((IIGBTControl)this).getInfo());
+            }
+        }
+
+        /// <summary>
+        /// 直前データの復元（表は保存された行で置き換える）
+        /// </summary>
+        void IPrevious.LoadPreviousDataEvent(object bean)
+        {
+            var b = bean as CycleModeControlBean;
+            if (b == null)
+            {
+                return;
+            }
+            var texts = new Dictionary<TextBox, string>
+            {
+                { txtRgOn, b.RgOn }, { txtRgOff, b.RgOff }, { txtRgOnR, b.RgOnR }, { txtRgOffR, b.RgOffR }, { txtVgeMinus, b.VgeMinus },
+                { txtCalcTj, b.CalcTj }, { txtIGBTConduction, b.IGBTConduction }, { txtIGBTTurnOn, b.IGBTTurnOn }, { txtIGBTTurnOff, b.IGBTTurnOff },
+                { txtFWDConduction, b.FWDConduction }, { txtFWDRecovery, b.FWDRecovery }, { txtParallel, b.Parallel },
+            };
+            foreach (var t in texts.Where(t => t.Value != null))
+            {
+                t.Key.Text = t.Value;
+            }
+            if (b.IsTjDependencyOn != null) chkTjDependency.Checked = b.IsTjDependencyOn.Value;
+            if (b.IsBoundaryCondCyclic != null) chkCyclic.Checked = b.IsBoundaryCondCyclic.Value;
+            if (b.RowDatas.Count == 0)
+            {
+                return;
+            }
+            dgvCycle.Rows.Clear();
+            foreach (CycleModeControlBean.DGVRowData d in b.RowDatas)
+            {
+                DataGridViewRow r = dgvCycle.Rows[dgvCycle.Rows.Add()];
+                string[] values = { d.Time, d.Fo, d.Fsw, d.Io, d.Pf, d.ModRate, d.Vdc, d.Mode, d.Duty };
+                DataGridViewColumn[] cols = { colTime, colFo, colFsw, colIo, colPf, colModRate, colVdc, colMode, colDuty };
+                for (int i = 0; i < cols.Length; i++)
+                {
+                    DgvController.setCellValue(r.Cells[cols[i].Index], values[i] ?? string.Empty);
+                }
+            }
+            renumber();
+        }
+
+        #endregion
+
+        #region IModuleSelectChanged・ILangChangedインターフェースの実装
+
+        /// <summary>
+        /// モジュール選択変更：ゲート抵抗をモジュールの既定値にする
+        /// </summary>
+        void IModuleSelectChanged.ModuleSelectChangedEvent(ModuleBean mbean)
+        {
+            this.mbean = mbean;
+            if (mbean == null)
+            {
+                return;
+            }
+            txtRgOn.Text = mbean.DefaultGateResistance._MainRg_On;
+            txtRgOff.Text = mbean.DefaultGateResistance._MainRg_Off;
+            txtRgOnR.Text = mbean.DefaultGateResistance._RbRg_On;
+            txtRgOffR.Text = mbean.DefaultGateResistance._RbRg_Off;
+        }
+
+        /// <summary>
+        /// 言語変更：列見出し、モード列の表示（値は保持）、右クリックメニュー
+        /// </summary>
+        void ILangChanged.CultureInfoChanged()
+        {
+            var heads = new Dictionary<DataGridViewColumn, string>
+            {
+                { colNo, "No." },
+                { colTime, CommonResource.DriveCond_Time + "\n[ms]" },
+                { colFo, CommonResource.DriveCond_Fo + "\n[Hz]" },
+                { colFsw, CommonResource.DriveCond_Fc + "\n[kHz]" },
+                { colIo, CommonResource.DriveCond_Ic + "\n[A]" },
+                { colPf, CommonResource.DriveCond_PowerFactor },
+                { colModRate, CommonResource.DriveCond_ModRate },
+                { colVdc, CommonResource.DriveCond_Vdc + "\n[V]" },
+                { colMode, CommonResource.DriveCond_Mode },
+                { colDuty, CommonResource.DriveCond_Duty },
+            };
+            foreach (var h in heads)
+            {
+                h.Key.HeaderText = h.Value;
+            }
+            for (int i = 0; i < MODES.Length; i++)
+            {
+                modeTable.Rows[i + 1][DgvController.KEY_DISPLAY] = CommonResource.ResourceManager.GetString("ModeItem_" + MODE_ITEMS[i], CommonResource.Culture);
+            }
+            var res = new System.ComponentModel.ComponentResourceManager(typeof(CycleModeControl));
+            foreach (ToolStripItem item in cmsGrid.Items)
+            {
+                res.ApplyResources(item, item.Name);
+            }
+            dgvCycle.Invalidate();
+        }
+
+        #endregion
+    }
+}
