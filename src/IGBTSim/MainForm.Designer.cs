@@ -37,6 +37,9 @@ namespace IGBTSim
             this.tabSelectModule = new System.Windows.Forms.TabPage();
             this.selectModuleControl = new IGBTSim.Controls.SelectModuleControl();
             this.tabHeatSink = new System.Windows.Forms.TabPage();
+            this.heatSinkControl = new IGBTSim.Controls.HeatSinkControl();
+            this.tabSingleMode = new System.Windows.Forms.TabPage();
+            this.singleModeControl = new IGBTSim.Controls.SingleModeControl();
             this.menuMain.SuspendLayout();
             this.tabMain.SuspendLayout();
             this.tabSelectModule.SuspendLayout();
@@ -63,6 +66,7 @@ namespace IGBTSim
             // 
             this.tabMain.Controls.Add(this.tabSelectModule);
             this.tabMain.Controls.Add(this.tabHeatSink);
+            this.tabMain.Controls.Add(this.tabSingleMode);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabMain.Name = "tabMain";
             this.tabMain.SelectedIndex = 0;
@@ -81,6 +85,18 @@ namespace IGBTSim
             this.tabHeatSink.Name = "tabHeatSink";
             this.tabHeatSink.Padding = new System.Windows.Forms.Padding(3);
             resources.ApplyResources(this.tabHeatSink, "tabHeatSink");
+            this.tabHeatSink.Controls.Add(this.heatSinkControl);
+            this.heatSinkControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.heatSinkControl.Name = "heatSinkControl";
+            // 
+            // tabSingleMode
+            // 
+            this.tabSingleMode.Controls.Add(this.singleModeControl);
+            this.tabSingleMode.Name = "tabSingleMode";
+            this.tabSingleMode.Padding = new System.Windows.Forms.Padding(3);
+            resources.ApplyResources(this.tabSingleMode, "tabSingleMode");
+            this.singleModeControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.singleModeControl.Name = "singleModeControl";
             // 
             // MainForm
             // 
@@ -111,5 +127,8 @@ namespace IGBTSim
         private System.Windows.Forms.TabPage tabSelectModule;
         private IGBTSim.Controls.SelectModuleControl selectModuleControl;
         private System.Windows.Forms.TabPage tabHeatSink;
+        private IGBTSim.Controls.HeatSinkControl heatSinkControl;
+        private System.Windows.Forms.TabPage tabSingleMode;
+        private IGBTSim.Controls.SingleModeControl singleModeControl;
     }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using GraphPictureBoxLibrary.bean;
 using IGBTCommon.Define;
 using IGBTCommon.Bean.Calculate;
-using IGBTCommon.Utils;
 using ModeEnum = IGBTCommon.Define.DefVal.ModeEnum;
 
 namespace IGBTSim.Bean.Result
@@ -185,6 +184,34 @@ namespace IGBTSim.Bean.Result
         
         }
         #endregion
+
+        /// <summary>
+        /// 1動作点のグラフ（出力1周期の波形、Ｘ軸は時間）を生成します。モードにない素子の線は描きません。
+        /// </summary>
+        /// <param name="wave">波形です。</param>
+        /// <param name="titleY">グラフのY軸のタイトル（単位を含む）です。</param>
+        /// <param name="isLoss">損失の波形か（AT-NPC では D2 の欄が T2 の逆回復損失）です。</param>
+        private GraphBean waveGraph(WaveformBean wave, String titleY, bool isLoss)
+        {
+            GraphBean graph = new GraphBean { Title_X = IGBTSim.Resources.GraphResource.Unit_X_Time, Title_Y = titleY };
+            Action<String, double[], bool> add = (name, data, has) =>
+            {
+                if (has && data != null)
+                {
+                    LineBean line = new LineBean { PlotName = name };
+                    line.Data_X.AddRange(wave.Time);
+                    line.Data_Y.AddRange(data);
+                    graph.LineBeans.Add(line);
+                }
+            };
+            add("T1", wave.Igbt1, true);
+            add("D1", wave.Fwd1, HasD1);
+            add("T2", wave.Igbt2, HasT2);
+            add(isLoss && IsAtNpc ? LblLossD2 : "D2", wave.Fwd2, HasD2 || (isLoss && IsAtNpc));
+            add("T5", wave.Igbt5, HasT5);
+            add("D5", wave.Fwd5, HasD5);
+            return graph;
+        }
 
         private ModeEnum? getMode(int mode)
         {

@@ -7,7 +7,7 @@ using ModeEnum = IGBTCommon.Define.DefVal.ModeEnum;
 
 namespace IGBTSim.Bean.Result
 {
-    class ResultSingleModeBean
+    partial class ResultSingleModeBean
     {
         IGBTCommon.Bean.Calculate.UserPlotBean Ubean { get; set; }
         public IGBTCommon.Define.DefVal.ModeEnum? Mode { get; set; }
@@ -699,5 +699,71 @@ namespace IGBTSim.Bean.Result
                 return output;
             }
         }
+
+        /// <summary>
+        /// D1 があるモードか（降圧チョッパ以外）
+        /// </summary>
+        private bool HasD1 { get { return Mode != ModeEnum.Mode5; } }
+
+        /// <summary>
+        /// T2 があるモードか（昇圧チョッパ、3レベル回路）
+        /// </summary>
+        private bool HasT2 { get { return Mode == ModeEnum.Mode14 || (Mode >= ModeEnum.Mode6 && Mode <= ModeEnum.Mode13) || Mode >= ModeEnum.Mode17; } }
+
+        /// <summary>
+        /// AT-NPC（T2 は逆阻止IGBTで、その逆回復損失を D2 の欄に持つ）か
+        /// </summary>
+        private bool IsAtNpc { get { return Mode >= ModeEnum.Mode6 && Mode <= ModeEnum.Mode9; } }
+
+        /// <summary>
+        /// D2 があるモードか（降圧チョッパ、I-NPC、T-NPC、A-NPC）
+        /// </summary>
+        private bool HasD2 { get { return Mode == ModeEnum.Mode5 || (Mode >= ModeEnum.Mode10 && Mode <= ModeEnum.Mode13) || Mode >= ModeEnum.Mode17; } }
+
+        /// <summary>
+        /// T5 があるモードか（A-NPC）
+        /// </summary>
+        private bool HasT5 { get { return Mode >= ModeEnum.Mode23; } }
+
+        /// <summary>
+        /// D5 があるモードか（I-NPC、A-NPC）
+        /// </summary>
+        private bool HasD5 { get { return (Mode >= ModeEnum.Mode10 && Mode <= ModeEnum.Mode13) || Mode >= ModeEnum.Mode23; } }
+
+        private double? loss(bool has, Func<DeviceLossBean, double> value)
+        {
+            return CalcRslt != null && has ? value(CalcRslt.LossResults.LossResults) : (double?)null;
+        }
+
+        private double? temp(bool has, Func<DeviceTempBean, double> value)
+        {
+            return CalcRslt != null && has ? value(CalcRslt.TempResults.TempResults) : (double?)null;
+        }
+
+        public double? D1_Conduction { get { return loss(HasD1, l => l.Fwd1.Pf); } }
+        public double? D1_Recovery { get { return loss(HasD1, l => l.Fwd1.Prr); } }
+        public double? D1_Total { get { return loss(HasD1, l => l.Fwd1.Total); } }
+        public double? D2_Conduction { get { return loss(HasD2, l => l.Fwd2.Pf); } }
+        public double? D2_Recovery { get { return loss(HasD2 || IsAtNpc, l => l.Fwd2.Prr); } }
+        public double? D2_Total { get { return loss(HasD2 || IsAtNpc, l => l.Fwd2.Total); } }
+        public double? T5_Conduction { get { return loss(HasT5, l => l.Igbt5.P_Sat); } }
+        public double? T5_TurnOn { get { return loss(HasT5, l => l.Igbt5.P_On); } }
+        public double? T5_TurnOff { get { return loss(HasT5, l => l.Igbt5.P_Off); } }
+        public double? T5_Total { get { return loss(HasT5, l => l.Igbt5.Total); } }
+        public double? D5_Conduction { get { return loss(HasD5, l => l.Fwd5.Pf); } }
+        public double? D5_Recovery { get { return loss(HasD5, l => l.Fwd5.Prr); } }
+        public double? D5_Total { get { return loss(HasD5, l => l.Fwd5.Total); } }
+        public double? T1_TjMax { get { return temp(true, t => t.Igbt1.Tj_Max); } }
+        public double? T1_TjAve { get { return temp(true, t => t.Igbt1.Tj_Ave); } }
+        public double? D1_TjMax { get { return temp(HasD1, t => t.Fwd1.Tj_Max); } }
+        public double? D1_TjAve { get { return temp(HasD1, t => t.Fwd1.Tj_Ave); } }
+        public double? T2_TjMax { get { return temp(HasT2, t => t.Igbt2.Tj_Max); } }
+        public double? T2_TjAve { get { return temp(HasT2, t => t.Igbt2.Tj_Ave); } }
+        public double? D2_TjMax { get { return temp(HasD2, t => t.Fwd2.Tj_Max); } }
+        public double? D2_TjAve { get { return temp(HasD2, t => t.Fwd2.Tj_Ave); } }
+        public double? T5_TjMax { get { return temp(HasT5, t => t.Igbt5.Tj_Max); } }
+        public double? T5_TjAve { get { return temp(HasT5, t => t.Igbt5.Tj_Ave); } }
+        public double? D5_TjMax { get { return temp(HasD5, t => t.Fwd5.Tj_Max); } }
+        public double? D5_TjAve { get { return temp(HasD5, t => t.Fwd5.Tj_Ave); } }
     }
 }

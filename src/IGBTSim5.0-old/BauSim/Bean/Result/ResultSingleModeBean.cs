@@ -3,8 +3,6 @@ using System.Linq;
 using GraphPictureBoxLibrary.bean;
 using IGBTCommon.Bean.Calculate;
 using IGBTCommon.Define;
-using IGBTCommon.Util;
-using IGBTSim.Define;
 using IGBTSim.Resources;
 
 namespace IGBTSim.Bean.Result
@@ -13,19 +11,18 @@ namespace IGBTSim.Bean.Result
 	{
 
 		/// <summary>
-		///		動作Mode
-		/// </summary>
-		public DefVal.ModeEnum? Mode
-		{
-			get;
-			set;
-		}
-		
-		/// <summary>
 		///		力率設定
 		/// </summary>
 		public string Pf { get; set; }
 
+
+		/// <summary>
+		///		1動作点の損失グラフ（出力1周期の瞬時損失）
+		/// </summary>
+		private void setLossGraph(CalculationResultBean cbean)
+		{
+			LossGraph = waveGraph(cbean.LossResults.Waveform, GraphResource.Unit_Y_Loss, true);
+		}
 
 		private void setLossGraph(UserPlotBean ubean,SweepCalculationResultBean scbean)
 		{

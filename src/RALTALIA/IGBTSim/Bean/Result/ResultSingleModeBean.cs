@@ -10,6 +10,15 @@ namespace IGBTSim.Bean.Result
 {
 	internal partial class ResultSingleModeBean
 	{
+		/// <summary>
+		/// 1動作点の温度グラフ（出力1周期の接合温度と Tj(op)）
+		/// </summary>
+		private void setTempGraph(ModuleBean mbean, CalculationResultBean cbean)
+		{
+			this.TempGraph = waveGraph(cbean.TempResults.Waveform, IGBTSim.Resources.GraphResource.Unit_Y_Temp, false);
+			this.TempGraph.AddLine_FixedY = new SupportLineBean { Name = "Tj(op)", Value = (double)mbean.Tj_Op };
+		}
+
 		private void setTempGraph(
 			ModuleBean mbean,
 			UserPlotBean ubean,

@@ -19,16 +19,6 @@ namespace IGBTSim.Bean.Result
     {
         #region プロバティ
         /// <summary>
-        /// ユーザプロットビーン
-        /// </summary>
-        private UserPlotBean Ubean { get; set; }
-
-        /// <summary>
-        /// モード
-        /// </summary>
-        public ModeEnum? Mode { get; set; }
-
-        /// <summary>
         /// モジュール名
         /// </summary>
         public string ModuleName { get; set; }
@@ -70,11 +60,6 @@ namespace IGBTSim.Bean.Result
         /// キャリア周波数[Hz]
         /// </summary>
         public string Fc { get; set; }
-
-        /// <summary>
-        /// 力率
-        /// </summary>
-        public string Pf { get; set; }
 
         /// <summary>
         /// 変調率
@@ -146,6 +131,11 @@ namespace IGBTSim.Bean.Result
         public string Parallel { get; set; }
 
         /// <summary>
+        /// 周囲温度[℃]（ヒートシンク使用時のみ）
+        /// </summary>
+        public string Ta { get; set; }
+
+        /// <summary>
         /// T2リカバリ損失ラベル値
         /// </summary>
         public string LblLossD2 { get; set; }
@@ -186,16 +176,6 @@ namespace IGBTSim.Bean.Result
         /// Thjcd-c(D5)[°C/W]
         /// </summary>
         public string RthcfD5 { get; set; }
-
-        /// <summary>
-        /// タイプ
-        /// </summary>
-        public int Type { get; set; }
-
-        /// <summary>
-        /// 解析結果
-        /// </summary>
-        private CalculationResultBean CalcRslt { get; set; }
 
         /// <summary>
         /// 最大TC1
