@@ -37,9 +37,15 @@ namespace IGBTSim
             this.tabSelectModule = new System.Windows.Forms.TabPage();
             this.selectModuleControl = new IGBTSim.Controls.SelectModuleControl();
             this.tabHeatSink = new System.Windows.Forms.TabPage();
+            this.heatSinkControl = new IGBTSim.Controls.HeatSinkControl();
+            this.tabSingleMode = new System.Windows.Forms.TabPage();
+            this.singleModeControl = new IGBTSim.Controls.SingleModeControl();
+            this.tabCycleMode = new System.Windows.Forms.TabPage();
+            this.cycleModeControl = new IGBTSim.Controls.CycleModeControl();
             this.menuMain.SuspendLayout();
             this.tabMain.SuspendLayout();
             this.tabSelectModule.SuspendLayout();
+            this.tabCycleMode.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuMain
@@ -63,6 +69,8 @@ namespace IGBTSim
             // 
             this.tabMain.Controls.Add(this.tabSelectModule);
             this.tabMain.Controls.Add(this.tabHeatSink);
+            this.tabMain.Controls.Add(this.tabSingleMode);
+            this.tabMain.Controls.Add(this.tabCycleMode);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabMain.Name = "tabMain";
             this.tabMain.SelectedIndex = 0;
@@ -81,6 +89,27 @@ namespace IGBTSim
             this.tabHeatSink.Name = "tabHeatSink";
             this.tabHeatSink.Padding = new System.Windows.Forms.Padding(3);
             resources.ApplyResources(this.tabHeatSink, "tabHeatSink");
+            this.tabHeatSink.Controls.Add(this.heatSinkControl);
+            this.heatSinkControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.heatSinkControl.Name = "heatSinkControl";
+            // 
+            // tabSingleMode
+            // 
+            this.tabSingleMode.Controls.Add(this.singleModeControl);
+            this.tabSingleMode.Name = "tabSingleMode";
+            this.tabSingleMode.Padding = new System.Windows.Forms.Padding(3);
+            resources.ApplyResources(this.tabSingleMode, "tabSingleMode");
+            this.singleModeControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.singleModeControl.Name = "singleModeControl";
+            // 
+            // tabCycleMode
+            // 
+            this.tabCycleMode.Controls.Add(this.cycleModeControl);
+            this.tabCycleMode.Name = "tabCycleMode";
+            this.tabCycleMode.Padding = new System.Windows.Forms.Padding(3);
+            resources.ApplyResources(this.tabCycleMode, "tabCycleMode");
+            this.cycleModeControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cycleModeControl.Name = "cycleModeControl";
             // 
             // MainForm
             // 
@@ -92,10 +121,13 @@ namespace IGBTSim
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             resources.ApplyResources(this, "$this");
+            this.Load += new System.EventHandler(this.MainForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.menuMain.ResumeLayout(false);
             this.menuMain.PerformLayout();
             this.tabMain.ResumeLayout(false);
             this.tabSelectModule.ResumeLayout(false);
+            this.tabCycleMode.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -111,5 +143,10 @@ namespace IGBTSim
         private System.Windows.Forms.TabPage tabSelectModule;
         private IGBTSim.Controls.SelectModuleControl selectModuleControl;
         private System.Windows.Forms.TabPage tabHeatSink;
+        private IGBTSim.Controls.HeatSinkControl heatSinkControl;
+        private System.Windows.Forms.TabPage tabSingleMode;
+        private IGBTSim.Controls.SingleModeControl singleModeControl;
+        private System.Windows.Forms.TabPage tabCycleMode;
+        private IGBTSim.Controls.CycleModeControl cycleModeControl;
     }
 }
