@@ -73,6 +73,7 @@ namespace IGBTSim.Controls
             this.txtFWDRecovery = new System.Windows.Forms.TextBox();
             this.chkCyclic = new System.Windows.Forms.CheckBox();
             this.btnCalculate = new System.Windows.Forms.Button();
+            this.btnDivide = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgvCycle)).BeginInit();
             this.cmsGrid.SuspendLayout();
             this.tlpCond.SuspendLayout();
@@ -185,9 +186,11 @@ namespace IGBTSim.Controls
             this.tlpCond.Controls.Add(this.chkTjDependency, 0, 4);
             this.tlpCond.Controls.Add(this.chkCyclic, 2, 4);
             this.tlpCond.Controls.Add(this.btnCalculate, 4, 4);
+            this.tlpCond.Controls.Add(this.btnDivide, 4, 5);
             this.tlpCond.SetColumnSpan(this.chkTjDependency, 2);
             this.tlpCond.SetColumnSpan(this.chkCyclic, 2);
             this.tlpCond.SetColumnSpan(this.btnCalculate, 2);
+            this.tlpCond.SetColumnSpan(this.btnDivide, 2);
             foreach (System.Windows.Forms.Control c in this.tlpCond.Controls)
             {
                 if (c is System.Windows.Forms.TextBox) c.Width = 60;
@@ -246,6 +249,9 @@ namespace IGBTSim.Controls
             this.btnCalculate.Name = "btnCalculate";
             resources.ApplyResources(this.btnCalculate, "btnCalculate");
             this.btnCalculate.Click += new System.EventHandler(this.btnCalculate_Click);
+            this.btnDivide.Name = "btnDivide";
+            resources.ApplyResources(this.btnDivide, "btnDivide");
+            this.btnDivide.Click += new System.EventHandler(this.btnDivide_Click);
             // 
             // CycleModeControl
             // 
@@ -310,5 +316,6 @@ namespace IGBTSim.Controls
         private System.Windows.Forms.TextBox txtFWDRecovery;
         private System.Windows.Forms.CheckBox chkCyclic;
         private System.Windows.Forms.Button btnCalculate;
+        private System.Windows.Forms.Button btnDivide;
     }
 }

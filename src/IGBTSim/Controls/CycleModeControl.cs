@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using IGBTCommon.Bean;
 using IGBTCommon.Bean.Calculate;
+using IGBTCommon.Define;
 using IGBTCommon.Logic;
 using IGBTSim.Bean.Control;
 using IGBTSim.Error;
@@ -77,6 +79,11 @@ namespace IGBTSim.Controls
         /// </summary>
         private DgvController.DGVControlInfo copiedInfo;
         private string copiedText;
+
+        /// <summary>
+        /// 分割計算の画面（開き直しても分割の設定を保つ）
+        /// </summary>
+        private DivideCalculationForm divideForm;
 
         /// <summary>
         /// コンストラクタ
@@ -277,8 +284,9 @@ namespace IGBTSim.Controls
         /// <summary>
         /// 同じフォームのモジュール選択・放熱条件・このコントロールのバリデーション（モジュール未選択ならそのメッセージのみ）
         /// </summary>
+        /// <param name="sender">分割計算ボタンなら行数の上限を調べない</param>
         /// <returns>メッセージ一覧（空なら計算できる）</returns>
-        internal List<string> ValidateAll()
+        internal List<string> ValidateAll(Control sender = null)
         {
             var ucs = new List<UserControl>();
             UserControlHelper.getUserControl(ParentForm ?? (Control)this, ref ucs);
@@ -293,7 +301,7 @@ namespace IGBTSim.Controls
                 {
                     msgs.AddRange(c.Validation(this));
                 }
-                msgs.AddRange(((IIGBTControl)this).Validation(this));
+                msgs.AddRange(((IIGBTControl)this).Validation(sender ?? this));
             }
             return msgs;
         }
@@ -301,8 +309,11 @@ namespace IGBTSim.Controls
         /// <summary>
         /// 入力値で計算し、結果画面を作る（表示はしない）
         /// </summary>
+        /// <param name="start">最初の行（1 から。分割計算の範囲）</param>
+        /// <param name="end">最後の行</param>
+        /// <param name="samplingNumber">出力行数（0 以下: 1行ごと）</param>
         /// <returns>結果画面</returns>
-        internal ResultCycleModeForm Calculate()
+        internal ResultCycleModeForm Calculate(int start = 1, int end = int.MaxValue, int samplingNumber = 0)
         {
             var ucs = new List<UserControl>();
             UserControlHelper.getUserControl(ParentForm, ref ucs);
@@ -321,12 +332,12 @@ namespace IGBTSim.Controls
             common.Input.Parallel = (int)d(txtParallel.Text);
             ucs.OfType<HeatSinkControl>().First().SetUserPlot(common);
             var cbean = new CycleUserPlotBean(common, chkCyclic.Checked);
-            foreach (DataGridViewRow r in dataRows())
+            foreach (DataGridViewRow r in dataRows().Where(r => r.Index >= start - 1 && r.Index < end))
             {
                 cbean.AddRow(r.Index == 0 ? (double?)null : d(text(r, colTime)), d(text(r, colFo)), d(text(r, colFsw)), d(text(r, colIo)),
                     d(text(r, colPf)), d(text(r, colModRate)), d(text(r, colVdc)), modeOf(r, colMode).Value, d(text(r, colDuty)));
             }
-            return new ResultCycleModeForm(mbean, cbean, Calculator.CalculateCycle(mbean, cbean));
+            return new ResultCycleModeForm(mbean, cbean, Calculator.CalculateCycle(mbean, cbean, samplingNumber));
         }
 
         /// <summary>
@@ -341,6 +352,40 @@ namespace IGBTSim.Controls
                 return;
             }
             Calculate().Show();
+        }
+
+        /// <summary>
+        /// 分割計算ボタン：2048 行未満ならそのメッセージ。検証ののち分割計算の画面を開き、OK なら選択した範囲をそれぞれ計算して
+        /// &lt;モジュール名&gt;_&lt;No&gt;.csv と CSV の項目名を DefVal.DIR_CSVDATA に書く
+        /// </summary>
+        private void btnDivide_Click(object sender, EventArgs e)
+        {
+            int count = dataRows().Count;
+            string msg = Validation.ValidateCycleDataNumber(count);
+            List<string> msgs = msg != null ? new List<string> { msg } : ValidateAll(btnDivide);
+            if (msgs.Count > 0)
+            {
+                ErrorHandle.ShowMessage(string.Join(Environment.NewLine, msgs));
+                return;
+            }
+            Directory.CreateDirectory(DefVal.DIR_CSVDATA);
+            divideForm = divideForm ?? new DivideCalculationForm();
+            divideForm.ModuleName = mbean.TypeName;
+            divideForm.CycleDataNumber = count;
+            divideForm.dgCycleData = dgvCycle;
+            if (divideForm.ShowDialog(ParentForm) != DialogResult.OK)
+            {
+                return;
+            }
+            Cursor.Current = Cursors.WaitCursor;
+            foreach (DivideCalculationForm.DivideRangeBean range in divideForm.DivideRange.Where(r => r.Select))
+            {
+                ResultCycleModeForm result = Calculate(range.Start, range.End, range.SamplingNumber);
+                result.writeCSV(Path.Combine(DefVal.DIR_CSVDATA, string.Format("{0}_{1:00}.csv", divideForm.ModuleName, range.No)));
+                divideForm.ResultCycle?.Dispose();
+                divideForm.ResultCycle = result;
+            }
+            XmlHelper.save(DefVal.FILE_CYCLEMODE_CSVITEM, divideForm.ResultCycle.getCSVItemName());
         }
 
         #endregion
@@ -381,7 +426,7 @@ namespace IGBTSim.Controls
             check(lblFWDRecovery, txtFWDRecovery, Validation.ValidateFWDRecovery);
             check(lblParallel, txtParallel, Validation.ValidateParallel);
             check(lblCalcTj, txtCalcTj, Validation.ValidateTc);
-            if (rows.Count > MAX_ROWS)
+            if (rows.Count > MAX_ROWS && sender != btnDivide)
             {
                 msgs.Add(string.Format("{0} ({1} > {2})", ErrorResource.Err_Validation_CycleDataNumber, rows.Count, MAX_ROWS));
                 return msgs;

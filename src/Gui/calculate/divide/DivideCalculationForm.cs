@@ -1312,7 +1312,8 @@ namespace IGBTSim
         /// <summary>
         /// サイクルモード出力CSV出力ファイルを作成する
         /// </summary>
-        private bool MergeCSVFaile()
+        /// <param name="OutputPath">出力先（null の場合は保存ダイアログで選択する）</param>
+        internal bool MergeCSVFaile(string OutputPath = null)
         {
             try
             {
@@ -1742,21 +1743,25 @@ namespace IGBTSim
                 SaveFileDialog saveFileDialog = null;
                 try
                 {
-                    saveFileDialog = new SaveFileDialog()
+                    if (OutputPath == null)
                     {
-                        FileName = ModuleName + ".csv",
-                        Filter = "csv(*.csv)|*.csv",
-                        OverwritePrompt = true,
-                        InitialDirectory = PatternFolder
-                    };
+                        saveFileDialog = new SaveFileDialog()
+                        {
+                            FileName = ModuleName + ".csv",
+                            Filter = "csv(*.csv)|*.csv",
+                            OverwritePrompt = true,
+                            InitialDirectory = PatternFolder
+                        };
 
-                    // 分割解析結果CSVダイアログを表示する。
-                    if (saveFileDialog.ShowDialog() != DialogResult.OK)
-                    {
-                        return false;
+                        // 分割解析結果CSVダイアログを表示する。
+                        if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                        {
+                            return false;
+                        }
+                        OutputPath = saveFileDialog.FileName;
                     }
 
-                    using (var writer = new StreamWriter(saveFileDialog.FileName, false, Encoding.UTF8))
+                    using (var writer = new StreamWriter(OutputPath, false, Encoding.UTF8))
                     {
                         writer.Write(StreamWriterLines.ToString());
                     }
@@ -2813,6 +2818,8 @@ namespace IGBTSim
         {
             var MaxT = 0.0;
             var MinT = 0.0;
+            if (CycleModeHeaders[0].DTjD1 == null)
+                return string.Empty;
 
             // 最大値を計算
             MaxT = Convert.ToDouble(CycleModeHeaders.Max(s => s.TjPeakD1));
