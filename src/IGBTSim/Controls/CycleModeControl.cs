@@ -237,9 +237,9 @@ namespace IGBTSim.Controls
             if (sel.XYIdxs.Count == 1 && !string.IsNullOrEmpty(clip))
             {
                 int needed = sel.YMinIdx + dgvc.getclip(clip).Length;
-                while (dataRows().Count < needed)
+                if (dataRows().Count < needed)
                 {
-                    dgvCycle.Rows.Add();
+                    dgvCycle.Rows.Add(needed - dataRows().Count);
                 }
                 dgvCycle.ClearSelection();
                 dgvc.reselectcells(sel);
