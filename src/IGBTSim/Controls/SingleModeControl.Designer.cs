@@ -163,10 +163,10 @@ namespace IGBTSim.Controls
             this.comboMode.Name = "comboMode";
             resources.ApplyResources(this.comboMode, "comboMode");
             this.comboMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboMode.SelectedIndexChanged += new System.EventHandler(this.comboMode_SelectedIndexChanged);
+            this.comboMode.SelectedIndexChanged += new System.EventHandler(this.modeItems_Changed);
             this.chkSweep.Name = "chkSweep";
             resources.ApplyResources(this.chkSweep, "chkSweep");
-            this.chkSweep.CheckedChanged += new System.EventHandler(this.chkSweep_CheckedChanged);
+            this.chkSweep.CheckedChanged += new System.EventHandler(this.modeItems_Changed);
             this.lblFo.Name = "lblFo";
             resources.ApplyResources(this.lblFo, "lblFo");
             this.txtFo.Name = "txtFo";
@@ -259,7 +259,7 @@ namespace IGBTSim.Controls
             resources.ApplyResources(this.txtParallel, "txtParallel");
             this.chkTjDependency.Name = "chkTjDependency";
             resources.ApplyResources(this.chkTjDependency, "chkTjDependency");
-            this.chkTjDependency.CheckedChanged += new System.EventHandler(this.chkTjDependency_CheckedChanged);
+            this.chkTjDependency.CheckedChanged += new System.EventHandler(this.modeItems_Changed);
             this.lblCalcTj.Name = "lblCalcTj";
             resources.ApplyResources(this.lblCalcTj, "lblCalcTj");
             this.txtCalcTj.Name = "txtCalcTj";

@@ -174,17 +174,10 @@ namespace IGBTSim.Controls
             }
         }
 
-        private void comboMode_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            updateModeItems();
-        }
-
-        private void chkSweep_CheckedChanged(object sender, EventArgs e)
-        {
-            updateModeItems();
-        }
-
-        private void chkTjDependency_CheckedChanged(object sender, EventArgs e)
+        /// <summary>
+        /// 変調方式・スイープ・Tj依存性の変更
+        /// </summary>
+        private void modeItems_Changed(object sender, EventArgs e)
         {
             updateModeItems();
         }
