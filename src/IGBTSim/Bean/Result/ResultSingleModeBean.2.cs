@@ -317,10 +317,10 @@ namespace IGBTSim.Bean.Result
                         str = IGBTSim.Resources.CommonResource.PWMModTypeItem_DC_Lock;
                         break;
                     case ModeEnum.A_Chop_Buck_DCDC:
-                        str = IGBTSim.Resources.CommonResource.PWMModTypeItem_Boost_Chopper;
+                        str = IGBTSim.Resources.CommonResource.PWMModTypeItem_Buck_Chopper;
                         break;
                     case ModeEnum.A_Chop_Boost_DCDC:
-                        str = IGBTSim.Resources.CommonResource.PWMModTypeItem_Buck_Chopper;
+                        str = IGBTSim.Resources.CommonResource.PWMModTypeItem_Boost_Chopper;
                         break;
                 }
             }
