@@ -57,29 +57,26 @@ namespace IGBTSim
             // tlpSummary
             // 
             this.tlpSummary.AutoSize = true;
-            this.tlpSummary.ColumnCount = 7;
+            this.tlpSummary.ColumnCount = 9;
             this.tlpSummary.Dock = System.Windows.Forms.DockStyle.Top;
             this.tlpSummary.Name = "tlpSummary";
-            this.tlpSummary.Controls.Add(this.lblLossTotalArm, 0, 0);
-            this.tlpSummary.Controls.Add(this.lblLossTotalSys, 2, 0);
-            this.tlpSummary.Controls.Add(this.lblLossTotalArmbyModule, 0, 1);
-            this.tlpSummary.Controls.Add(this.lblLossTotalSysbyModule, 2, 1);
-            this.tlpSummary.Controls.Add(this.lblLossTotal, 0, 3);
-            this.tlpSummary.Controls.Add(this.lblCond, 0, 4);
-            this.tlpSummary.Controls.Add(this.lblTurnOn, 0, 5);
-            this.tlpSummary.Controls.Add(this.lblTurnOff, 0, 6);
-            this.tlpSummary.Controls.Add(this.lblTjPeak, 0, 7);
-            this.tlpSummary.Controls.Add(this.lblTjAve, 0, 8);
-            this.tlpSummary.Controls.Add(this.lblTjMin, 0, 9);
-            this.tlpSummary.Controls.Add(this.lblDTj, 0, 10);
-            this.tlpSummary.Controls.Add(this.lblTcPeak, 0, 11);
-            this.tlpSummary.Controls.Add(this.lblTcAve, 0, 12);
-            this.tlpSummary.Controls.Add(this.lblTfPeak, 0, 13);
-            this.tlpSummary.Controls.Add(this.lblTfAve, 2, 13);
-            this.tlpSummary.Controls.Add(this.lblTa, 4, 13);
-            this.tlpSummary.SetColumnSpan(this.lblLossTotalSys, 2);
-            this.tlpSummary.SetColumnSpan(this.lblLossTotalSysbyModule, 2);
-            this.tlpSummary.SetColumnSpan(this.lblTfAve, 2);
+            this.tlpSummary.Controls.Add(this.lblLossTotal, 0, 1);
+            this.tlpSummary.Controls.Add(this.lblCond, 0, 2);
+            this.tlpSummary.Controls.Add(this.lblTurnOn, 0, 3);
+            this.tlpSummary.Controls.Add(this.lblTurnOff, 0, 4);
+            this.tlpSummary.Controls.Add(this.lblTjPeak, 0, 5);
+            this.tlpSummary.Controls.Add(this.lblTjAve, 0, 6);
+            this.tlpSummary.Controls.Add(this.lblTjMin, 0, 7);
+            this.tlpSummary.Controls.Add(this.lblDTj, 0, 8);
+            this.tlpSummary.Controls.Add(this.lblTcPeak, 0, 9);
+            this.tlpSummary.Controls.Add(this.lblTcAve, 0, 10);
+            this.tlpSummary.Controls.Add(this.lblLossTotalArm, 7, 0);
+            this.tlpSummary.Controls.Add(this.lblLossTotalSys, 7, 1);
+            this.tlpSummary.Controls.Add(this.lblLossTotalArmbyModule, 7, 2);
+            this.tlpSummary.Controls.Add(this.lblLossTotalSysbyModule, 7, 3);
+            this.tlpSummary.Controls.Add(this.lblTfPeak, 7, 4);
+            this.tlpSummary.Controls.Add(this.lblTfAve, 7, 5);
+            this.tlpSummary.Controls.Add(this.lblTa, 7, 6);
             this.lblLossTotalArm.Name = "lblLossTotalArm";
             resources.ApplyResources(this.lblLossTotalArm, "lblLossTotalArm");
             this.lblLossTotalSys.Name = "lblLossTotalSys";
@@ -118,6 +115,7 @@ namespace IGBTSim
             {
                 c.AutoSize = true;
                 c.Anchor = System.Windows.Forms.AnchorStyles.Left;
+                if (this.tlpSummary.GetColumn(c) == 7) c.Margin = new System.Windows.Forms.Padding(30, 3, 3, 3);
             }
             // 
             // tlpGraph
@@ -160,7 +158,7 @@ namespace IGBTSim
             this.Controls.Add(this.tlpSummary);
             this.Controls.Add(this.pnlButtons);
             this.Name = "ResultCycleModeForm";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             resources.ApplyResources(this, "$this");
             this.tlpSummary.ResumeLayout(false);
             this.tlpSummary.PerformLayout();

@@ -93,20 +93,16 @@ namespace IGBTSim
         }
 
         /// <summary>
-        /// 集計値を表に置く（ラベルの右の欄）
+        /// 集計値を表に置く（素子ごとの値は左の表、損失の合計と Tf・Ta は右の列）
         /// </summary>
         private void showSummary()
         {
             Action<int, int, string> put = (col, row, text) =>
                 tlpSummary.Controls.Add(new NotLangChangeLabel { AutoSize = true, Anchor = AnchorStyles.Right, Text = text }, col, row);
             CycleSummaryBean s = result.Summary;
-            put(1, 0, fmt(s.LossTotalArm));
-            put(4, 0, fmt(s.LossTotalSys));
-            put(1, 1, fmt(s.LossTotalArmbyModule));
-            put(4, 1, fmt(s.LossTotalSysbyModule));
             for (int i = 0; i < DeviceIndex.Count; i++)
             {
-                put(i + 1, 2, DeviceIndex.Names[i]);
+                put(i + 1, 0, DeviceIndex.Names[i]);
             }
             foreach (var row in deviceRows())
             {
@@ -116,9 +112,12 @@ namespace IGBTSim
                     put(i + 1, r, row.Value[i]);
                 }
             }
-            put(1, 13, hasFin ? fmt(s.TfPeak) : string.Empty);
-            put(3, 13, hasFin ? fmt(s.TfAve) : string.Empty);
-            put(5, 13, fmt(s.Ta));
+            string[] values = { fmt(s.LossTotalArm), fmt(s.LossTotalSys), fmt(s.LossTotalArmbyModule), fmt(s.LossTotalSysbyModule),
+                hasFin ? fmt(s.TfPeak) : string.Empty, hasFin ? fmt(s.TfAve) : string.Empty, fmt(s.Ta) };
+            for (int r = 0; r < values.Length; r++)
+            {
+                put(8, r, values[r]);
+            }
         }
 
         /// <summary>

@@ -44,6 +44,8 @@ namespace IGBTSim.Tests
                 DataGridView dgv;
                 CycleModeControl cmc = Open(form, out dgv);
                 Paste(cmc, dgv, 2, 0, "50\t5\t100\t0.9\t1\t600\t1");
+                dgv.CurrentCell = dgv[1, 1];
+                dgv.BeginEdit(true);
                 Paste(cmc, dgv, 1, 1, Rows(20, i => i * 50));
                 Assert.Equal(21, dgv.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.Equal("21", dgv[0, 20].Value);

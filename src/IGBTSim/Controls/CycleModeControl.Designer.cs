@@ -92,6 +92,9 @@ namespace IGBTSim.Controls
             this.dgvCycle.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dgvCycle_RowsChanged);
             this.dgvCycle.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dgvCycle_RowsChanged);
             this.dgvCycle.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvCycle_DataError);
+            this.dgvCycle.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvCycle_CellFormatting);
+            this.dgvCycle.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCycle_CellValueChanged);
+            this.dgvCycle.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvCycle_EditingControlShowing);
             this.dgvCycle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvCycle_KeyDown);
             this.colNo.Name = "colNo";
             this.colNo.ReadOnly = true;
@@ -119,7 +122,8 @@ namespace IGBTSim.Controls
             this.colVdc.Width = 54;
             this.colVdc.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.colMode.Name = "colMode";
-            this.colMode.Width = 150;
+            this.colMode.Width = 180;
+            this.colMode.DropDownWidth = 240;
             this.colMode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.colDuty.Name = "colDuty";
             this.colDuty.Width = 50;

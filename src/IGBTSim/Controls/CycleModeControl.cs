@@ -175,6 +175,40 @@ namespace IGBTSim.Controls
         }
 
         /// <summary>
+        /// モード列の項目（列 key の値が value のもの。無ければ null）
+        /// </summary>
+        private DataRow modeItem(string key, object value)
+        {
+            string v = Convert.ToString(value);
+            return v.Length == 0 ? null : modeTable.Rows.Cast<DataRow>().FirstOrDefault(r => v.Equals(r[key]));
+        }
+
+        /// <summary>
+        /// モード列は値（動作モードの数値）を表示名で見せる（Mono のコンボボックスセルは値を表示名に変換しないため）
+        /// </summary>
+        private void dgvCycle_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            DataRow item = e.ColumnIndex == colMode.Index ? modeItem(DgvController.KEY_VALUE, e.Value) : null;
+            if (item != null)
+            {
+                e.Value = item[DgvController.KEY_DISPLAY];
+                e.FormattingApplied = true;
+            }
+        }
+
+        /// <summary>
+        /// モード列に表示名が入ったら値に直す（Mono のコンボボックスは選んだ表示名をセルの値にするため）
+        /// </summary>
+        private void dgvCycle_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            DataRow item = e.ColumnIndex == colMode.Index && e.RowIndex >= 0 ? modeItem(DgvController.KEY_DISPLAY, dgvCycle[e.ColumnIndex, e.RowIndex].Value) : null;
+            if (item != null)
+            {
+                dgvCycle[e.ColumnIndex, e.RowIndex].Value = item[DgvController.KEY_VALUE];
+            }
+        }
+
+        /// <summary>
         /// Ctrl+C / Ctrl+X / Ctrl+V / Delete を右クリックメニューと同じ処理にする
         /// </summary>
         private void dgvCycle_KeyDown(object sender, KeyEventArgs e)
@@ -188,6 +222,36 @@ namespace IGBTSim.Controls
                 item.PerformClick();
                 e.Handled = true;
             }
+        }
+
+        private void dgvCycle_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyDown -= editingControl_KeyDown;
+            e.Control.KeyDown += editingControl_KeyDown;
+        }
+
+        /// <summary>
+        /// セルの編集中でも、表の形（タブ・改行を含む）の文字列を貼るときは表への貼り付けにする
+        /// </summary>
+        private void editingControl_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Control && e.KeyCode == Keys.V && Clipboard.GetText().TrimEnd('\r', '\n').IndexOfAny(new[] { '\t', '\n' }) >= 0)
+            {
+                e.Handled = e.SuppressKeyPress = true;
+                menuPaste.PerformClick();
+            }
+        }
+
+        /// <summary>
+        /// 編集中のセルを確定する（変更が無ければ取り消す）。Mono は新規行を確定すると選択を次の新規行へ移すため、選択を戻す
+        /// </summary>
+        private void endEdit()
+        {
+            if (!dgvCycle.IsCurrentCellInEditMode) return;
+            DgvController.DGVControlInfo sel = dgvc.getselectedcells(CtlType.NONE);
+            if (dgvCycle.IsCurrentCellDirty) dgvCycle.EndEdit(); else dgvCycle.CancelEdit();
+            dgvCycle.ClearSelection();
+            dgvc.reselectcells(sel);
         }
 
         /// <summary>
@@ -212,11 +276,13 @@ namespace IGBTSim.Controls
 
         private void menuCopy_Click(object sender, EventArgs e)
         {
+            endEdit();
             copy(CtlType.COPY);
         }
 
         private void menuCut_Click(object sender, EventArgs e)
         {
+            endEdit();
             copy(CtlType.CUT);
         }
 
@@ -225,6 +291,7 @@ namespace IGBTSim.Controls
         /// </summary>
         private void menuPaste_Click(object sender, EventArgs e)
         {
+            endEdit();
             DgvController.DGVControlInfo sel = dgvc.getselectedcells(CtlType.PASTE);
             string clip = Clipboard.GetText();
             if (sel.XYIdxs.Count == 1 && !string.IsNullOrEmpty(clip))
@@ -247,21 +314,25 @@ namespace IGBTSim.Controls
 
         private void menuInsert_Click(object sender, EventArgs e)
         {
+            endEdit();
             dgvc.insert(dgvc.getselectedcells(CtlType.INSERT));
         }
 
         private void menuInsertCopy_Click(object sender, EventArgs e)
         {
+            endEdit();
             dgvc.insertcopy(pasteSource(), dgvc.getselectedcells(CtlType.INSERTCOPY));
         }
 
         private void menuClear_Click(object sender, EventArgs e)
         {
+            endEdit();
             dgvc.clear(dgvc.getselectedcells(CtlType.CLEAR), new Dictionary<int, object>());
         }
 
         private void menuDelete_Click(object sender, EventArgs e)
         {
+            endEdit();
             dgvc.delete(dgvc.getselectedcells(CtlType.DELETE));
         }
 
@@ -393,7 +464,7 @@ namespace IGBTSim.Controls
                 var rowMsgs = new List<string>();
                 ModeEnum? mode = modeOf(r, colMode);
                 Action<DataGridViewColumn, Func<string, string>> cell = (c, validate) =>
-                    HeatSinkControl.AddMessage(rowMsgs, string.Format("No.{0} {1}", r.Index + 1, c.HeaderText), validate(text(r, c)));
+                    HeatSinkControl.AddMessage(rowMsgs, string.Format("No.{0} {1}", r.Index + 1, c.HeaderText.Replace("\n", " ")), validate(text(r, c)));
                 if (r.Index > 0) cell(colTime, Validation.ValidateTime);
                 cell(colMode, s => Validation.ValidateMode(mode));
                 if (mode != null)
@@ -426,7 +497,7 @@ namespace IGBTSim.Controls
             if (msg != null)
             {
                 selectRow(idx - 1);
-                HeatSinkControl.AddMessage(msgs, string.Format("No.{0} {1}", idx, colTime.HeaderText), msg);
+                HeatSinkControl.AddMessage(msgs, string.Format("No.{0} {1}", idx, colTime.HeaderText.Replace("\n", " ")), msg);
             }
             return msgs;
         }
