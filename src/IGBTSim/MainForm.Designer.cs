@@ -40,9 +40,12 @@ namespace IGBTSim
             this.heatSinkControl = new IGBTSim.Controls.HeatSinkControl();
             this.tabSingleMode = new System.Windows.Forms.TabPage();
             this.singleModeControl = new IGBTSim.Controls.SingleModeControl();
+            this.tabCycleMode = new System.Windows.Forms.TabPage();
+            this.cycleModeControl = new IGBTSim.Controls.CycleModeControl();
             this.menuMain.SuspendLayout();
             this.tabMain.SuspendLayout();
             this.tabSelectModule.SuspendLayout();
+            this.tabCycleMode.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuMain
@@ -67,6 +70,7 @@ namespace IGBTSim
             this.tabMain.Controls.Add(this.tabSelectModule);
             this.tabMain.Controls.Add(this.tabHeatSink);
             this.tabMain.Controls.Add(this.tabSingleMode);
+            this.tabMain.Controls.Add(this.tabCycleMode);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabMain.Name = "tabMain";
             this.tabMain.SelectedIndex = 0;
@@ -98,6 +102,15 @@ namespace IGBTSim
             this.singleModeControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.singleModeControl.Name = "singleModeControl";
             // 
+            // tabCycleMode
+            // 
+            this.tabCycleMode.Controls.Add(this.cycleModeControl);
+            this.tabCycleMode.Name = "tabCycleMode";
+            this.tabCycleMode.Padding = new System.Windows.Forms.Padding(3);
+            resources.ApplyResources(this.tabCycleMode, "tabCycleMode");
+            this.cycleModeControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cycleModeControl.Name = "cycleModeControl";
+            // 
             // MainForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -108,10 +121,13 @@ namespace IGBTSim
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             resources.ApplyResources(this, "$this");
+            this.Load += new System.EventHandler(this.MainForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.menuMain.ResumeLayout(false);
             this.menuMain.PerformLayout();
             this.tabMain.ResumeLayout(false);
             this.tabSelectModule.ResumeLayout(false);
+            this.tabCycleMode.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -130,5 +146,7 @@ namespace IGBTSim
         private IGBTSim.Controls.HeatSinkControl heatSinkControl;
         private System.Windows.Forms.TabPage tabSingleMode;
         private IGBTSim.Controls.SingleModeControl singleModeControl;
+        private System.Windows.Forms.TabPage tabCycleMode;
+        private IGBTSim.Controls.CycleModeControl cycleModeControl;
     }
 }
