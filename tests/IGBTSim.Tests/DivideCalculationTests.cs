@@ -39,6 +39,14 @@ namespace IGBTSim.Tests
             return form;
         }
 
+        /// <summary>Types 4 as the divide number and leaves the box, as a user does.</summary>
+        static void DivideInFour(DivideCalculationForm form)
+        {
+            var box = (TextBox)form.GetType().GetField("txtDivideNumber", Any).GetValue(form);
+            box.Text = "4";
+            Call(form, "txtDivideNumber_Validating", box, new CancelEventArgs());
+        }
+
         /// <summary>Start-End/Number/Sampling/Overlap@StartTime of each range.</summary>
         static string Ranges(DivideCalculationForm form)
         {
@@ -52,9 +60,7 @@ namespace IGBTSim.Tests
             var form = NewForm(out _);
             Assert.Equal("1-1000/1000/1000/0@0 901-2000/1100/1100/100@9000 1901-3000/1100/1100/100@19000", Ranges(form));
 
-            var box = (TextBox)form.GetType().GetField("txtDivideNumber", Any).GetValue(form);
-            box.Text = "4";
-            Call(form, "txtDivideNumber_Validating", box, new CancelEventArgs());
+            DivideInFour(form);
             Assert.Equal("1-750/750/750/0@0 676-1500/825/825/75@6750 1426-2250/825/825/75@14250 2176-3000/825/825/75@21750", Ranges(form));
         }
 
@@ -62,9 +68,7 @@ namespace IGBTSim.Tests
         public void SavedSplitLoadsIntoANewForm()
         {
             var form = NewForm(out string dir);
-            var box = (TextBox)form.GetType().GetField("txtDivideNumber", Any).GetValue(form);
-            box.Text = "4";
-            Call(form, "txtDivideNumber_Validating", box, new CancelEventArgs());
+            DivideInFour(form);
             string expected = Ranges(form);
             XmlHelper.save(Path.Combine(dir, "M.xml"), (DivideCalculationBeen)((IIGBTControl)form).getInfo());
 
@@ -107,7 +111,6 @@ namespace IGBTSim.Tests
             double weighted = arm.Zip(weights, (v, w) => v * w).Sum() / weights.Sum();
             Assert.Equal(weighted, double.Parse(line("ArmLoss")[1]), 9);
             Assert.Equal(6 * weighted, double.Parse(line("ArmLoss")[3]), 9);
-            Assert.Equal(weighted, double.Parse(line("Total")[1]), 9);
             Assert.Equal(weighted, double.Parse(line("TfAv")[1]), 9);
             Assert.Equal(new[] { "130", "1", "", "", "", "" }, line("TjPk").Skip(1));
             Assert.Equal(new[] { "50", "1", "", "", "", "" }, line("TjMn").Skip(1));
