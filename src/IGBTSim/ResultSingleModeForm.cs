@@ -15,11 +15,6 @@ namespace IGBTSim
     public partial class ResultSingleModeForm : Form
     {
         /// <summary>
-        /// 素子（損失・温度の表の列）
-        /// </summary>
-        private static readonly string[] DEVICES = { "T1", "D1", "T2", "D2", "T5", "D5" };
-
-        /// <summary>
         /// 表示している結果
         /// </summary>
         internal ResultSingleModeBean Bean { get; private set; }
@@ -37,7 +32,7 @@ namespace IGBTSim
                 g.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
                 g.DefaultCellStyle.SelectionBackColor = System.Drawing.SystemColors.Window;
                 g.DefaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.ControlText;
-                g.Columns.AddRange((g == dgvCond ? new[] { "Value" } : DEVICES).Select(d => new DataGridViewTextBoxColumn { Name = d, HeaderText = d }).ToArray());
+                g.Columns.AddRange((g == dgvCond ? new[] { "Value" } : DeviceIndex.Names).Select(d => new DataGridViewTextBoxColumn { Name = d, HeaderText = d }).ToArray());
             }
             dgvCond.ColumnHeadersVisible = false;
         }
@@ -120,7 +115,7 @@ namespace IGBTSim
                 dgvLoss.Columns["D2"].HeaderText = b.LblLossD2;
             }
             // 損失の無い素子の列は表示しない（温度も同じ）
-            foreach (string d in DEVICES)
+            foreach (string d in DeviceIndex.Names)
             {
                 dgvLoss.Columns[d].Visible = dgvLoss.Rows.Cast<DataGridViewRow>().Any(r => r.Cells[d].Value != null && (double)r.Cells[d].Tag != 0);
                 dgvTemp.Columns[d].Visible = dgvLoss.Columns[d].Visible && dgvTemp.Rows.Cast<DataGridViewRow>().Any(r => r.Cells[d].Value != null);

@@ -34,30 +34,14 @@ namespace IGBTSim.Controls
         internal const int MAX_ROWS = 2047;
 
         /// <summary>
-        /// モード列の項目（CommonResource ModeItem_*）
+        /// モード列の項目（CommonResource ModeItem_*。シングルモードの回路ごとの一覧を並べたもの）
         /// </summary>
-        private static readonly string[] MODE_ITEMS =
-        {
-            "Three_phase_Sinusoidal", "Three_phase_Space_Vector", "Three_phase_3rd_Harmonic_Injection", "Two_phase_A", "Two_phase_B_Siri", "DC_Lock_3_phase",
-            "Buck_Chopper_Single", "Boost_Chopper_Single",
-            "AT_NPC_Sinusoidal", "AT_NPC_Space_Vector", "AT_NPC_3rd_Harmonic_Injection", "AT_NPC_Two_phase_A",
-            "I_NPC_Sinusoidal", "I_NPC_Space_Vector", "I_NPC_3rd_Harmonic_Injection", "I_NPC_Two_phase_A",
-            "T_NPC_Sinusoidal", "T_NPC_Space_Vector", "T_NPC_3rd_Harmonic_Injection", "T_NPC_Two_phase_A",
-            "A_NPC_Sinusoidal", "A_NPC_Space_Vector", "A_NPC_3rd_Harmonic_Injection", "A_NPC_Two_phase_A",
-        };
+        private static readonly string[] MODE_ITEMS = SingleModeControl.MODE_ITEMS.SelectMany(m => m).ToArray();
 
         /// <summary>
         /// モード列の値（MODE_ITEMS と同じ並び）
         /// </summary>
-        private static readonly ModeEnum[] MODES =
-        {
-            ModeEnum.A_DC_AC, ModeEnum.A_2PhA_DC_AC, ModeEnum.A_2PhB_DC_AC, ModeEnum.A_3PhA_DC_AC, ModeEnum.A_3PhB_DC_AC, ModeEnum.A_DC_AC_Lock,
-            ModeEnum.A_Chop_Buck_DCDC, ModeEnum.A_Chop_Boost_DCDC,
-            ModeEnum.A_3PhA_DC_AC_AT_NPC, ModeEnum.A_3PhB_DC_AC_AT_NPC, ModeEnum.A_2PhA_DC_AC_AT_NPC, ModeEnum.A_2PhB_DC_AC_AT_NPC,
-            ModeEnum.A_3PhA_DC_AC_I_NPC, ModeEnum.A_3PhB_DC_AC_I_NPC, ModeEnum.A_2PhA_DC_AC_I_NPC, ModeEnum.A_2PhB_DC_AC_I_NPC,
-            ModeEnum.NPC_CLASS_T_3PhA_DC_AC, ModeEnum.NPC_CLASS_T_3PhB_DC_AC, ModeEnum.NPC_CLASS_T_2PhA_DC_AC, ModeEnum.NPC_CLASS_T_2PhB_DC_AC,
-            ModeEnum.NPC_CLASS_A_3PhA_DC_AC, ModeEnum.NPC_CLASS_A_3PhB_DC_AC, ModeEnum.NPC_CLASS_A_2PhA_DC_AC, ModeEnum.NPC_CLASS_A_2PhB_DC_AC,
-        };
+        private static readonly ModeEnum[] MODES = SingleModeControl.MODES.SelectMany(m => m).ToArray();
 
         /// <summary>
         /// 選択中のモジュール
@@ -105,22 +89,6 @@ namespace IGBTSim.Controls
             chkTjDependency.Checked = true;
             ((ILangChanged)this).CultureInfoChanged();
             dgvCycle.Rows.Add();
-        }
-
-        /// <summary>
-        /// 直流のモード（直流ロック、チョッパ）か
-        /// </summary>
-        private static bool isDc(ModeEnum? mode)
-        {
-            return mode == ModeEnum.A_Chop_Buck_DCDC || mode == ModeEnum.A_Chop_Boost_DCDC || mode == ModeEnum.A_DC_AC_Lock;
-        }
-
-        /// <summary>
-        /// T2 をスイッチングするモード（昇圧チョッパ、3レベル回路）か
-        /// </summary>
-        private static bool hasT2(ModeEnum? mode)
-        {
-            return mode == ModeEnum.A_Chop_Boost_DCDC || (mode != null && Array.IndexOf(MODES, mode.Value) > 7);
         }
 
         #region 表
@@ -359,22 +327,7 @@ namespace IGBTSim.Controls
         /// <returns>メッセージ一覧（空なら計算できる）</returns>
         internal List<string> ValidateAll(Control sender = null)
         {
-            var ucs = new List<UserControl>();
-            UserControlHelper.getUserControl(ParentForm ?? (Control)this, ref ucs);
-            var msgs = new List<string>();
-            foreach (IIGBTControl c in ucs.OfType<SelectModuleControl>())
-            {
-                msgs.AddRange(c.Validation(this));
-            }
-            if (msgs.Count == 0)
-            {
-                foreach (IIGBTControl c in ucs.OfType<HeatSinkControl>())
-                {
-                    msgs.AddRange(c.Validation(this));
-                }
-                msgs.AddRange(((IIGBTControl)this).Validation(sender ?? this));
-            }
-            return msgs;
+            return UserControlHelper.validateForCalculation(this, sender ?? this);
         }
 
         /// <summary>
@@ -477,7 +430,7 @@ namespace IGBTSim.Controls
                 return msgs;
             }
             List<DataGridViewRow> rows = dataRows();
-            bool t2 = rows.Any(r => hasT2(modeOf(r, colMode)));
+            bool t2 = rows.Any(r => SingleModeControl.hasT2(modeOf(r, colMode)));
             Action<Label, TextBox, Func<string, string>> check = (lbl, t, validate) =>
             {
                 if (t.Enabled) HeatSinkControl.AddMessage(msgs, lbl.Text, validate(t.Text.Trim()));
@@ -514,7 +467,7 @@ namespace IGBTSim.Controls
                 cell(colMode, s => Validation.ValidateMode(mode));
                 if (mode != null)
                 {
-                    if (isDc(mode))
+                    if (SingleModeControl.isDc(mode))
                     {
                         cell(colDuty, Validation.ValidateDuty);
                     }

@@ -34,7 +34,7 @@ namespace IGBTSim.Controls
         /// <summary>
         /// 回路ごとの変調方式（CommonResource ModeItem_*）
         /// </summary>
-        private static readonly string[][] MODE_ITEMS =
+        internal static readonly string[][] MODE_ITEMS =
         {
             new[] { "Three_phase_Sinusoidal", "Three_phase_Space_Vector", "Three_phase_3rd_Harmonic_Injection", "Two_phase_A", "Two_phase_B_Siri", "DC_Lock_3_phase" },
             new[] { "Buck_Chopper_Single", "Boost_Chopper_Single" },
@@ -47,7 +47,7 @@ namespace IGBTSim.Controls
         /// <summary>
         /// 回路ごとの動作モード（MODE_ITEMS と同じ並び）
         /// </summary>
-        private static readonly ModeEnum[][] MODES =
+        internal static readonly ModeEnum[][] MODES =
         {
             new[] { ModeEnum.A_DC_AC, ModeEnum.A_2PhA_DC_AC, ModeEnum.A_2PhB_DC_AC, ModeEnum.A_3PhA_DC_AC, ModeEnum.A_3PhB_DC_AC, ModeEnum.A_DC_AC_Lock },
             new[] { ModeEnum.A_Chop_Buck_DCDC, ModeEnum.A_Chop_Boost_DCDC },
@@ -100,7 +100,7 @@ namespace IGBTSim.Controls
         /// <summary>
         /// 直流のモード（直流ロック、チョッパ）か
         /// </summary>
-        private static bool isDc(ModeEnum? mode)
+        internal static bool isDc(ModeEnum? mode)
         {
             return mode == ModeEnum.A_Chop_Buck_DCDC || mode == ModeEnum.A_Chop_Boost_DCDC || mode == ModeEnum.A_DC_AC_Lock;
         }
@@ -108,7 +108,7 @@ namespace IGBTSim.Controls
         /// <summary>
         /// T2 をスイッチングするモード（昇圧チョッパ、3レベル回路）か
         /// </summary>
-        private static bool hasT2(ModeEnum? mode)
+        internal static bool hasT2(ModeEnum? mode)
         {
             return mode == ModeEnum.A_Chop_Boost_DCDC || (mode != null && Array.IndexOf(MODES[0], mode.Value) < 0 && Array.IndexOf(MODES[1], mode.Value) < 0);
         }
@@ -214,22 +214,7 @@ namespace IGBTSim.Controls
         /// <returns>メッセージ一覧（空なら計算できる）</returns>
         internal List<string> ValidateAll()
         {
-            var ucs = new List<UserControl>();
-            UserControlHelper.getUserControl(ParentForm ?? (Control)this, ref ucs);
-            var msgs = new List<string>();
-            foreach (IIGBTControl c in ucs.OfType<SelectModuleControl>())
-            {
-                msgs.AddRange(c.Validation(this));
-            }
-            if (msgs.Count == 0)
-            {
-                foreach (IIGBTControl c in ucs.OfType<HeatSinkControl>())
-                {
-                    msgs.AddRange(c.Validation(this));
-                }
-                msgs.AddRange(((IIGBTControl)this).Validation(this));
-            }
-            return msgs;
+            return UserControlHelper.validateForCalculation(this, this);
         }
 
         /// <summary>

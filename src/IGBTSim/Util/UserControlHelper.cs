@@ -1,5 +1,6 @@
 using IGBTSim.Interface;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace IGBTSim.Util
@@ -77,6 +78,31 @@ namespace IGBTSim.Util
                 }
             }
             return parentuctl;
+        }
+        /// <summary>
+        /// 計算の前の検証：同じフォームのモジュール選択、放熱条件、計算するコントロールの順（モジュール未選択ならそのメッセージのみ）
+        /// </summary>
+        /// <param name="ctl">計算するコントロール</param>
+        /// <param name="sender">ctl の検証に渡す送り元</param>
+        /// <returns>メッセージ一覧（空なら計算できる）</returns>
+        internal static List<string> validateForCalculation(UserControl ctl, Control sender)
+        {
+            List<UserControl> uctls = new List<UserControl>();
+            getUserControl(ctl.ParentForm ?? (Control)ctl, ref uctls);
+            List<string> msgs = new List<string>();
+            foreach (IIGBTControl c in uctls.OfType<Controls.SelectModuleControl>())
+            {
+                msgs.AddRange(c.Validation(ctl));
+            }
+            if (msgs.Count == 0)
+            {
+                foreach (IIGBTControl c in uctls.OfType<Controls.HeatSinkControl>())
+                {
+                    msgs.AddRange(c.Validation(ctl));
+                }
+                msgs.AddRange(((IIGBTControl)ctl).Validation(sender));
+            }
+            return msgs;
         }
     }
 }
