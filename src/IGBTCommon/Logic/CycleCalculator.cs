@@ -102,8 +102,7 @@ namespace IGBTCommon.Logic
             {
                 if (dependency) losses[0] = models[0].Evaluate(tj);
                 double[] p = NodeLoss(0);
-                double sum = p.Sum();
-                double[] x = stateR.Select((r, s) => r * (s < FIN ? p[s / STAGES] : sum)).ToArray();
+                double[] x = Target(p);
                 double[] next = DeviceTj(x, p);
                 bool converged = next.Zip(tj, (a, b) => Math.Abs(a - b)).Max() < Calculator.TJ_TOLERANCE;
                 if (!dependency || converged || round >= Calculator.MAX_ROUNDS) return x;
@@ -150,8 +149,7 @@ namespace IGBTCommon.Logic
                     losses[r] = models[r].Evaluate(DeviceTj(x, NodeLoss(LossRow(r > 0 ? r - 1 : rows - 1))));
                 int lr = LossRow(r);
                 double[] p = NodeLoss(lr);
-                double sum = p.Sum();
-                double[] target = stateR.Select((rk, s) => rk * (s < FIN ? p[s / STAGES] : sum)).ToArray();
+                double[] target = Target(p);
                 for (int s = 0; s < x.Length; s++)
                     if (stateTau[s] <= 0) x[s] = target[s];
                 double duration = r < rows - 1 ? time[r + 1] - time[r] : 0;
@@ -174,6 +172,13 @@ namespace IGBTCommon.Logic
                 if (record) Peak(x, p);
             }
             return x;
+        }
+
+        /// <summary>損失 p が続いたときの各段の定常状態 R·P（フィン－周囲の段は全素子の損失の和）</summary>
+        private double[] Target(double[] p)
+        {
+            double sum = p.Sum();
+            return stateR.Select((r, s) => r * (s < FIN ? p[s / STAGES] : sum)).ToArray();
         }
 
         /// <summary>行 r の損失を持つ行（巡回境界の時刻なしの 0 行目は最後の行）</summary>
