@@ -121,6 +121,20 @@ namespace IGBTSim.Tests
                 Paste(cmc, dgv, 8, 2, "16");
                 Assert.Equal("1", dgv[8, 1].Value);
                 Assert.Equal("16", dgv[8, 2].Value);
+
+                dgv.ClearSelection();
+                foreach (int r in new[] { 1, 2 }) foreach (int c in new[] { 2, 3, 4 }) dgv[c, r].Selected = true;
+                Clipboard.SetText("60\t6\t110\r\n70\r\n");
+                TestEnv.Raise(cmc, "menuPaste_Click", null);
+                Assert.Equal("70", dgv[2, 2].Value);
+                Assert.Equal("5", dgv[3, 2].Value);
+
+                int last = dgv.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow) - 1;
+                dgv.ClearSelection();
+                dgv[1, last].Selected = true;
+                Clipboard.SetText(Rows(4, i => 100 + i));
+                TestEnv.Field<Util.DgvController>(cmc, "dgvc").Paste(new Util.DgvController.DGVControlInfo(Util.DgvController.DGVControlTypeEnum.NONE));
+                Assert.Equal("103", time(last + 3));
             }
         }
 

@@ -39,12 +39,13 @@ namespace IGBTSim.Tests
             return form;
         }
 
-        /// <summary>Types 4 as the divide number and leaves the box, as a user does.</summary>
-        static void DivideInFour(DivideCalculationForm form)
+        /// <summary>Enters one of the form's boxes, types a value and leaves it, as a user does.</summary>
+        static void TypeInto(DivideCalculationForm form, string name, string text)
         {
-            var box = (TextBox)form.GetType().GetField("txtDivideNumber", Any).GetValue(form);
-            box.Text = "4";
-            Call(form, "txtDivideNumber_Validating", box, new CancelEventArgs());
+            var box = (TextBox)form.GetType().GetField(name, Any).GetValue(form);
+            Call(form, name + "_Enter", box, EventArgs.Empty);
+            box.Text = text;
+            Call(form, name + "_Validating", box, new CancelEventArgs());
         }
 
         /// <summary>Start-End/Number/Sampling/Overlap@StartTime of each range.</summary>
@@ -60,21 +61,29 @@ namespace IGBTSim.Tests
             var form = NewForm(out _);
             Assert.Equal("1-1000/1000/1000/0@0 901-2000/1100/1100/100@9000 1901-3000/1100/1100/100@19000", Ranges(form));
 
-            DivideInFour(form);
+            TypeInto(form, "txtDivideNumber", "4");
             Assert.Equal("1-750/750/750/0@0 676-1500/825/825/75@6750 1426-2250/825/825/75@14250 2176-3000/825/825/75@21750", Ranges(form));
+
+            TypeInto(form, "txtDivideNumber", "7");
+            Ranges(form);
+            Assert.Equal(3000, form.DivideRange.Last().End);
         }
 
         [Fact]
         public void SavedSplitLoadsIntoANewForm()
         {
             var form = NewForm(out string dir);
-            DivideInFour(form);
+            TypeInto(form, "txtDivideNumber", "4");
             string expected = Ranges(form);
             XmlHelper.save(Path.Combine(dir, "M.xml"), (DivideCalculationBeen)((IIGBTControl)form).getInfo());
 
             var loaded = NewForm(out _);
             ((IPrevious)loaded).LoadPreviousDataEvent(XmlHelper.read<DivideCalculationBeen>(Path.Combine(dir, "M.xml")));
             Assert.Equal(expected, Ranges(loaded));
+
+            TypeInto(loaded, "txtOverlapNumber", "50");
+            Ranges(loaded);
+            Assert.Equal("750 1500 2250 3000", string.Join(" ", loaded.DivideRange.Select(r => r.End)));
         }
 
         [Fact]

@@ -153,13 +153,16 @@ namespace IGBTSim.Tests
                     System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 }
 
+                Set(sm, "txtCalcTj", "100");
                 object saved = new Bean.Control.SingleModeControlBean();
                 ((Interface.IPrevious)sm).SavePreviousDataEvent(ref saved);
                 Set(sm, "comboCircuit", 0);
                 Set(sm, "txtFsw", "3");
+                Set(sm, "txtCalcTj", "125");
                 ((Interface.IPrevious)sm).LoadPreviousDataEvent(saved);
                 Assert.Equal(IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_2PhA_DC_AC, sm.SelectedMode);
                 Assert.Equal("10", TestEnv.Field<TextBox>(sm, "txtFsw").Text);
+                Assert.Equal("100", TestEnv.Field<TextBox>(sm, "txtCalcTj").Text);
             }
         }
     }

@@ -139,8 +139,9 @@ namespace IGBTSim.Util
             }
             else if (slideventInfo.XYIdxs.Count == 1)
             {
-                // 貼り付け用のセルを作る
-                for (int ri = 0; ri < (slideventInfo.XYIdxs[0].YIdx + (rcount - (dgv.RowCount))); ri++)
+                // 貼り付け用のセルを作る（最終行は新規行）
+                int addcount = slideventInfo.XYIdxs[0].YIdx + (rcount - (dgv.RowCount - 1));
+                for (int ri = 0; ri < addcount; ri++)
                 {
                     dgv.Rows.Add();
                 }
@@ -181,7 +182,7 @@ namespace IGBTSim.Util
                 }
                 foreach (DGVControlInfo.XYIdx xyidx in slideventInfo.XYIdxs)
                 {
-                    if (!allChageSelectionFlag || settingtargetFlags[(xyidx.YIdx - slideventInfo.YMinIdx) % rcount, (xyidx.XIdx - slideventInfo.XMinIdx) % ccount])
+                    if ((xyidx.XIdx - slideventInfo.XMinIdx) % ccount < clipInfo[(xyidx.YIdx - slideventInfo.YMinIdx) % rcount].Count() && (!allChageSelectionFlag || settingtargetFlags[(xyidx.YIdx - slideventInfo.YMinIdx) % rcount, (xyidx.XIdx - slideventInfo.XMinIdx) % ccount]))
                     {
                         // 有効な値のみ貼り付ける
                         setCellValue(dgv[xyidx.XIdx, xyidx.YIdx], clipInfo[(xyidx.YIdx - slideventInfo.YMinIdx) % rcount][(xyidx.XIdx - slideventInfo.XMinIdx) % ccount]);

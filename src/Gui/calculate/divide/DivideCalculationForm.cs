@@ -768,7 +768,11 @@ namespace IGBTSim
                 dgDivideList.Rows.AddRange(rows);
 
                 if (DivideCalculationBeen.DivideNumber != null)
+                {
                     DivideNumber = Convert.ToInt32(DivideCalculationBeen.DivideNumber);
+                    // 分割計算データ数を分割計算数から設定する。
+                    DivideDataNumber = (int)Math.Ceiling((double)CycleDataNumber / DivideNumber);
+                }
 
                 if (DivideCalculationBeen.OverlapNumber != null)
                     OverlapNumber = Convert.ToInt32(DivideCalculationBeen.OverlapNumber);
@@ -859,8 +863,8 @@ namespace IGBTSim
                 return;
             }
 
-            // 分割計算データ数を設定する。
-            DivideDataNumber = CycleDataNumber / Convert.ToInt32(((TextBox)sender).Text);
+            // 分割計算データ数を設定する（端数は切り上げ、最後の範囲が最終行まで届くようにする）。
+            DivideDataNumber = (int)Math.Ceiling((double)CycleDataNumber / Convert.ToInt32(((TextBox)sender).Text));
             // 重複なし数を設定する。
             txtOverlapNumber.Text = (DivideDataNumber / 10).ToString();
             // サンプリング数を設定する。

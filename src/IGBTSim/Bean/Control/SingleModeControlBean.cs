@@ -255,6 +255,7 @@ namespace IGBTSim.Bean.Control
             this.IsSweepRgOnR = bean.IsSweepRgOnR;
             this.IsSweepRgOffR = bean.IsSweepRgOffR;
             this.IsSweepVgeMinus = bean.IsSweepVgeMinus;
+            this.CalcTj = bean.CalcTj;
             this.IGBTConduction = bean.IGBTConduction;
             this.IGBTTurnOn = bean.IGBTTurnOn;
             this.IGBTTurnOff = bean.IGBTTurnOff;
