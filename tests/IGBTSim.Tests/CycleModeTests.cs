@@ -135,6 +135,19 @@ namespace IGBTSim.Tests
                 Clipboard.SetText(Rows(4, i => 100 + i));
                 TestEnv.Field<Util.DgvController>(cmc, "dgvc").Paste(new Util.DgvController.DGVControlInfo(Util.DgvController.DGVControlTypeEnum.NONE));
                 Assert.Equal("103", time(last + 3));
+
+                dgv.ClearSelection();
+                dgv.Rows[last + 2].Selected = dgv.Rows[last + 3].Selected = true;
+                TestEnv.Raise(cmc, "menuCut_Click", null);
+                TestEnv.Raise(cmc, "menuDelete_Click", null);
+                Paste(cmc, dgv, 0, 1, Clipboard.GetText());
+                Assert.Equal("103", time(2));
+
+                int count = dgv.RowCount;
+                dgv.SelectAll();
+                TestEnv.Raise(cmc, "menuInsert_Click", null);
+                Assert.Equal(2 * count, dgv.RowCount);
+                Assert.Equal("103", time(2));
             }
         }
 

@@ -291,6 +291,8 @@ namespace IGBTSim.Controls
         {
             endEdit();
             dgvc.insert(dgvc.getselectedcells(CtlType.INSERT));
+            // 行がずれるので、覚えた範囲（切り取り元）は使わない
+            copiedInfo = null;
         }
 
         private void menuInsertCopy_Click(object sender, EventArgs e)
@@ -309,6 +311,8 @@ namespace IGBTSim.Controls
         {
             endEdit();
             dgvc.delete(dgvc.getselectedcells(CtlType.DELETE));
+            // 行がずれるので、覚えた範囲（切り取り元）は使わない
+            copiedInfo = null;
         }
 
         #endregion

@@ -220,6 +220,11 @@ namespace IGBTSim.Util
                         dgv.NotifyCurrentCellDirty(true);
                         dgv.EndEdit();
                         dgv.NotifyCurrentCellDirty(false);
+                        if (dgv.RowCount <= dest)
+                        {
+                            // 新しい行が確定されない場合（Mono）は行を足す
+                            dgv.Rows.Add();
+                        }
                     }
                     else
                     {
