@@ -182,10 +182,12 @@ namespace IGBTSim.Util
                 }
                 foreach (DGVControlInfo.XYIdx xyidx in slideventInfo.XYIdxs)
                 {
-                    if ((xyidx.XIdx - slideventInfo.XMinIdx) % ccount < clipInfo[(xyidx.YIdx - slideventInfo.YMinIdx) % rcount].Count() && (!allChageSelectionFlag || settingtargetFlags[(xyidx.YIdx - slideventInfo.YMinIdx) % rcount, (xyidx.XIdx - slideventInfo.XMinIdx) % ccount]))
+                    int ri = (xyidx.YIdx - slideventInfo.YMinIdx) % rcount;
+                    int ci = (xyidx.XIdx - slideventInfo.XMinIdx) % ccount;
+                    if (ci < clipInfo[ri].Count() && (!allChageSelectionFlag || settingtargetFlags[ri, ci]))
                     {
                         // 有効な値のみ貼り付ける
-                        setCellValue(dgv[xyidx.XIdx, xyidx.YIdx], clipInfo[(xyidx.YIdx - slideventInfo.YMinIdx) % rcount][(xyidx.XIdx - slideventInfo.XMinIdx) % ccount]);
+                        setCellValue(dgv[xyidx.XIdx, xyidx.YIdx], clipInfo[ri][ci]);
                     }
                 }
             }
