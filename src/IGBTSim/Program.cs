@@ -29,9 +29,9 @@ namespace IGBTSim
             }
             else
             {
-                AttentionForm ext = new AttentionForm();
-                DialogResult dr = ext.ShowDialog();
-                ext.Dispose();
+                AttentionForm attentionForm = new AttentionForm();
+                DialogResult dr = attentionForm.ShowDialog();
+                attentionForm.Dispose();
                 if (dr == DialogResult.OK)
                 {
                     Application.Run(new MainForm());

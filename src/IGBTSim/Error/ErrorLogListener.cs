@@ -26,21 +26,21 @@ namespace IGBTSim.Error {
                 if (!f.Directory.Exists) {
                     f.Directory.Create();
                 }
-                using (FileStream due = f.Create()) {
-                    due.Close();
+                using (FileStream stream = f.Create()) {
+                    stream.Close();
                 }
             }
 
             // ファイルの読み込み
-            byte[] get = null;
+            byte[] bytes = null;
             try {
-                get = Brilanix.Cryptography.CryptFileTool.LoadFromFile(f.FullName, IGBTCommon.Define.DefVal.PASS_CODE);
+                bytes = Brilanix.Cryptography.CryptFileTool.LoadFromFile(f.FullName, IGBTCommon.Define.DefVal.PASS_CODE);
             } catch {
                 // 読み込めない場合空配列を作成
-                get = new byte[0];
+                bytes = new byte[0];
             }
             // デコード
-            string data = Encoding.GetEncoding(ErrorLogListener.ENCID).GetString(get);
+            string data = Encoding.GetEncoding(ErrorLogListener.ENCID).GetString(bytes);
             // 追記
             data += message;
             // ファイルを上書き保存する。

@@ -70,11 +70,11 @@ namespace IGBTSim.Util
         /// <summary>
         /// クリップボードからの貼り付けを実行する
         /// </summary>
-        /// <param name="targetinfo"></param>
-        public void Paste(DGVControlInfo targetinfo)
+        /// <param name="sourceInfo"></param>
+        public void Paste(DGVControlInfo sourceInfo)
         {
-            DGVControlInfo slideventInfo = getselectedcells(DGVControlTypeEnum.PASTE);
-            if (slideventInfo.XYIdxs.Count == 0)
+            DGVControlInfo selectedInfo = getselectedcells(DGVControlTypeEnum.PASTE);
+            if (selectedInfo.XYIdxs.Count == 0)
             {
                 return;
             }
@@ -87,16 +87,15 @@ namespace IGBTSim.Util
 
             // 切り取りの場合は元のセルをクリアし、切り取り／コピーの場合は貼り付け対象を元の選択範囲に限定する
             bool allChageSelectionFlag = false;
-            if (targetinfo.ControlType.Equals(DGVControlTypeEnum.CUT))
+            if (sourceInfo.ControlType.Equals(DGVControlTypeEnum.CUT))
             {
-                foreach (var item in targetinfo.XYIdxs)
+                foreach (DGVControlInfo.XYIdx xyidx in sourceInfo.XYIdxs)
                 {
-                    DGVControlInfo.XYIdx xyidx = (DGVControlInfo.XYIdx)item;
                     setCellValue(dgv[xyidx.XIdx, xyidx.YIdx], string.Empty);
                 }
                 allChageSelectionFlag = true;
             }
-            else if (targetinfo.ControlType.Equals(DGVControlTypeEnum.COPY))
+            else if (sourceInfo.ControlType.Equals(DGVControlTypeEnum.COPY))
             {
                 allChageSelectionFlag = true;
             }
@@ -104,11 +103,10 @@ namespace IGBTSim.Util
             bool[,] settingtargetFlags = null;
             if (allChageSelectionFlag)
             {
-                settingtargetFlags = new bool[targetinfo.YCnt(), targetinfo.XCnt()];
-                foreach (var item in targetinfo.XYIdxs)
+                settingtargetFlags = new bool[sourceInfo.YCnt(), sourceInfo.XCnt()];
+                foreach (DGVControlInfo.XYIdx xyidx in sourceInfo.XYIdxs)
                 {
-                    DGVControlInfo.XYIdx xyidx = (DGVControlInfo.XYIdx)item;
-                    settingtargetFlags[xyidx.YIdx - targetinfo.YMinIdx, xyidx.XIdx - targetinfo.XMinIdx] = true;
+                    settingtargetFlags[xyidx.YIdx - sourceInfo.YMinIdx, xyidx.XIdx - sourceInfo.XMinIdx] = true;
                 }
             }
 
@@ -128,31 +126,31 @@ namespace IGBTSim.Util
             if (ccount == 1 && rcount == 1)
             {
                 // 選択された範囲に貼り付け
-                if (slideventInfo.YMaxIdx == dgv.RowCount - 1)
+                if (selectedInfo.YMaxIdx == dgv.RowCount - 1)
                 {
                     dgv.Rows.Add();
                 }
-                foreach (DGVControlInfo.XYIdx xyidx in slideventInfo.XYIdxs)
+                foreach (DGVControlInfo.XYIdx xyidx in selectedInfo.XYIdxs)
                 {
                     setCellValue(dgv[xyidx.XIdx, xyidx.YIdx], clipInfo[0][0]);
                 }
             }
-            else if (slideventInfo.XYIdxs.Count == 1)
+            else if (selectedInfo.XYIdxs.Count == 1)
             {
                 // 貼り付け用のセルを作る（最終行は新規行）
-                int addcount = slideventInfo.XYIdxs[0].YIdx + (rcount - (dgv.RowCount - 1));
+                int addcount = selectedInfo.XYIdxs[0].YIdx + (rcount - (dgv.RowCount - 1));
                 for (int ri = 0; ri < addcount; ri++)
                 {
                     dgv.Rows.Add();
                 }
                 for (int ri = 0; ri < rcount; ri++)
                 {
-                    for (int ci = 0; ci < dgv.ColumnCount - slideventInfo.XMinIdx; ci++)
+                    for (int ci = 0; ci < dgv.ColumnCount - selectedInfo.XMinIdx; ci++)
                     {
                         if (ci < clipInfo[ri].Count() && (!allChageSelectionFlag || settingtargetFlags[ri, ci]))
                         {
                             // 有効な値のみ貼り付ける
-                            setCellValue(dgv[slideventInfo.XMinIdx + ci, slideventInfo.YMinIdx + ri], clipInfo[ri][ci]);
+                            setCellValue(dgv[selectedInfo.XMinIdx + ci, selectedInfo.YMinIdx + ri], clipInfo[ri][ci]);
                         }
                     }
                 }
@@ -160,15 +158,14 @@ namespace IGBTSim.Util
             else
             {
                 // 貼り付け用のセルを作る
-                if (slideventInfo.YMaxIdx == dgv.RowCount - 1)
+                if (selectedInfo.YMaxIdx == dgv.RowCount - 1)
                 {
                     if (allChageSelectionFlag)
                     {
                         // 最終行に貼り付け対象がある場合のみ行を追加する
-                        foreach (var item in slideventInfo.XYIdxs)
+                        foreach (DGVControlInfo.XYIdx xyidx in selectedInfo.XYIdxs)
                         {
-                            DGVControlInfo.XYIdx xyidx = (DGVControlInfo.XYIdx)item;
-                            if (xyidx.YIdx == slideventInfo.YMaxIdx && settingtargetFlags[(xyidx.YIdx - slideventInfo.YMinIdx) % rcount, (xyidx.XIdx - slideventInfo.XMinIdx) % ccount])
+                            if (xyidx.YIdx == selectedInfo.YMaxIdx && settingtargetFlags[(xyidx.YIdx - selectedInfo.YMinIdx) % rcount, (xyidx.XIdx - selectedInfo.XMinIdx) % ccount])
                             {
                                 dgv.Rows.Add();
                                 break;
@@ -180,10 +177,10 @@ namespace IGBTSim.Util
                         dgv.Rows.Add();
                     }
                 }
-                foreach (DGVControlInfo.XYIdx xyidx in slideventInfo.XYIdxs)
+                foreach (DGVControlInfo.XYIdx xyidx in selectedInfo.XYIdxs)
                 {
-                    int ri = (xyidx.YIdx - slideventInfo.YMinIdx) % rcount;
-                    int ci = (xyidx.XIdx - slideventInfo.XMinIdx) % ccount;
+                    int ri = (xyidx.YIdx - selectedInfo.YMinIdx) % rcount;
+                    int ci = (xyidx.XIdx - selectedInfo.XMinIdx) % ccount;
                     if (ci < clipInfo[ri].Count() && (!allChageSelectionFlag || settingtargetFlags[ri, ci]))
                     {
                         // 有効な値のみ貼り付ける
@@ -192,7 +189,7 @@ namespace IGBTSim.Util
                 }
             }
             dgv.ClearSelection();
-            reselectcells(slideventInfo);
+            reselectcells(selectedInfo);
         }
 
         /// <summary>
@@ -263,16 +260,16 @@ namespace IGBTSim.Util
         /// <summary>
         /// 挿入コピーを実行する
         /// </summary>
-        /// <param name="targetinfo"></param>
+        /// <param name="sourceInfo"></param>
         /// <param name="insertinfo"></param>
-        public void insertcopy(DGVControlInfo targetinfo, DGVControlInfo insertinfo)
+        public void insertcopy(DGVControlInfo sourceInfo, DGVControlInfo insertinfo)
         {
             if (!insertinfo.isControl)
             {
                 return;
             }
             insert(insertinfo);
-            Paste(targetinfo);
+            Paste(sourceInfo);
         }
 
         /// <summary>
@@ -306,9 +303,8 @@ namespace IGBTSim.Util
                     clearDatagridcells.Add(dgv[xyidx.XIdx, xyidx.YIdx]);
                 }
             }
-            foreach (var item in clearDatagridcells)
+            foreach (DataGridViewCell dgvc in clearDatagridcells)
             {
-                DataGridViewCell dgvc = (DataGridViewCell)item;
                 if (spValue.ContainsKey(dgvc.ColumnIndex))
                 {
                     // 特別な値を持つ場合
@@ -348,11 +344,10 @@ namespace IGBTSim.Util
                 }
             }
 
-            foreach (var item in removerows)
+            foreach (DataGridViewRow deleteRow in removerows)
             {
                 try
                 {
-                    DataGridViewRow deleteRow = (DataGridViewRow)item;
                     dgv.Rows.Remove(deleteRow);
                 }
                 catch
@@ -543,7 +538,6 @@ namespace IGBTSim.Util
         /// <param name="value"></param>
         internal static void setCellValue(DataGridViewCell cell, object value)
         {
-            DataGridViewColumn owningcolumn = cell.OwningColumn;
             if (cell.ReadOnly)
             {
                 // ReadOnlyの場合は処理不要

@@ -17,8 +17,7 @@ namespace IGBTSim.Util
         /// <param name="uctls"></param>
         internal static void getUserControl(Control ctl, ref List<UserControl> uctls)
         {
-            Control.ControlCollection ctls = ctl.Controls;
-            foreach (Control c in ctls)
+            foreach (Control c in ctl.Controls)
             {
                 if (c is UserControl)
                 {

@@ -23,10 +23,8 @@ namespace IGBTSim.Util
         /// <returns></returns>
         public static string getFilePath(string filename)
         {
-            string filepath = string.Empty;
-            Assembly currentass = System.Reflection.Assembly.GetCallingAssembly();
-            filepath = Path.Combine(System.IO.Directory.GetParent(currentass.Location).FullName, filename);
-            return filepath;
+            Assembly callingAssembly = System.Reflection.Assembly.GetCallingAssembly();
+            return Path.Combine(System.IO.Directory.GetParent(callingAssembly.Location).FullName, filename);
         }
 
         private static readonly Encoding encode = new UTF8Encoding(false);
