@@ -73,7 +73,7 @@ namespace IGBTCommon.Define
         #endregion
 
         /// <summary>
-        /// 計算モード（回路と変調方式）。各ファイルで使われる別名は同じ値を持つ。
+        /// 計算モード（回路と変調方式）。
         /// </summary>
         public enum ModeEnum
         {
@@ -125,33 +125,6 @@ namespace IGBTCommon.Define
             NPC_CLASS_A_2PhA_DC_AC = 25,
             /// <summary>A-NPC 2相変調A</summary>
             NPC_CLASS_A_2PhB_DC_AC = 26,
-
-            Mode1 = 1, Mode2 = 2, Mode3 = 3, Mode4 = 4, Mode5 = 5, Mode6 = 6, Mode7 = 7, Mode8 = 8, Mode9 = 9, Mode10 = 10,
-            Mode11 = 11, Mode12 = 12, Mode13 = 13, Mode14 = 14, Mode15 = 15, Mode16 = 16, Mode17 = 17, Mode18 = 18, Mode19 = 19, Mode20 = 20,
-            Mode23 = 23, Mode24 = 24, Mode25 = 25, Mode26 = 26,
-
-            THREEPHASE_INVERTER = Mode1,
-            Vr = Mode2,
-            Veff = Mode3,
-            Simple = Mode16, SINEPWM_VECTOR_CONVERTER = Mode16,
-            F1 = Mode5, Mode5_2WM = Mode5, SINEPWM_CONVERTER = Mode5, SS2in1 = Mode5,
-            F2 = Mode14, Mode14_1WM1D = Mode14, TRAPPWM_CONVERTER = Mode14, SS3in1 = Mode14,
-
-            Mode6_DIACT = Mode6, Mode7_DTCact = Mode7, Mode8_TorrmAct = Mode8, Mode9_SWAct = Mode9,
-            TRAPPWM_INVERTER = Mode6, SINEPWM_3LEVEL_INVERTER = Mode7, SINEPWM_3_5LEVEL_INVERTER = Mode8, SINEPWM_5LEVEL_INVERTER = Mode9,
-            SW2in1 = Mode6, ON2in1 = Mode7, REC2in1 = Mode8, CON2in1 = Mode9,
-
-            Mode10_DIACTDIO = Mode10, Mode11_DIACT2 = Mode11, Mode12_DIACTEX2 = Mode12, Mode13_DIACTEX1 = Mode13,
-            SINEPWM_3LEVEL_CONVERTER = Mode10, SINEPWM_5LEVEL_CONVERTER = Mode11, SINEPWM_SCHOOLBUS_INVERTER = Mode12, SINEPWM_SCHOOLBUS_CONVERTER = Mode13,
-            SW3in1 = Mode10, ON3in1 = Mode11, REC3in1 = Mode12, CON3in1 = Mode13,
-
-            Mode17_3 = Mode17, Mode18_4 = Mode18, Mode19_5 = Mode19, Mode20_6 = Mode20,
-            SINEPWM_3LEVEL_INVERTER_TYPE2 = Mode17, SINEPWM_3LEVEL_CONVERTER_TYPE2 = Mode18, SINEPWM_5LEVEL_INVERTER_TYPE2 = Mode19, SINEPWM_5LEVEL_CONVERTER_TYPE2 = Mode20,
-            SW2in1_FourSeries = Mode17, ON2in1_FourSeries = Mode18, REC2in1_FourSeries = Mode19, CON2in1_FourSeries = Mode20,
-
-            Mode23_BC = Mode23, Mode24_DAB = Mode24, Mode25_PC = Mode25, Mode26_CCoil = Mode26,
-            SINEPWM_3LEVEL_INVERTER_TYPE3 = Mode23, SINEPWM_3LEVEL_CONVERTER_TYPE3 = Mode24, SINEPWM_5LEVEL_INVERTER_TYPE3 = Mode25, SINEPWM_5LEVEL_CONVERTER_TYPE3 = Mode26,
-            SW4in1 = Mode23, ON4in1 = Mode24, REC4in1 = Mode25, CON4in1 = Mode26,
         }
     }
 }

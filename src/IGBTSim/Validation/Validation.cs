@@ -75,9 +75,9 @@ namespace IGBTSim
             double Max = Double.MaxValue;
             switch (mode)
             {
-                case DefVal.ModeEnum.Simple:
-                case DefVal.ModeEnum.F1:
-                case DefVal.ModeEnum.F2:
+                case DefVal.ModeEnum.A_DC_AC_Lock:
+                case DefVal.ModeEnum.A_Chop_Buck_DCDC:
+                case DefVal.ModeEnum.A_Chop_Boost_DCDC:
                     Max = Math.Round(Math.Min(mbean.IV_Ic_Max, mbean.SW_Ic_Max), 1, MidpointRounding.AwayFromZero);
                     Max *= parallel;
                     break;
@@ -155,9 +155,9 @@ namespace IGBTSim
             double Max = Double.MaxValue;
             switch (mode)
             {
-                case DefVal.ModeEnum.Simple:
-                case DefVal.ModeEnum.Vr:
-                case DefVal.ModeEnum.Veff:
+                case DefVal.ModeEnum.A_DC_AC_Lock:
+                case DefVal.ModeEnum.A_2PhA_DC_AC:
+                case DefVal.ModeEnum.A_2PhB_DC_AC:
                     Max = 2;
                     break;
                 default:

@@ -276,9 +276,9 @@ namespace IGBTSim.Bean.Result
             }
 
             #region 各プロパティに値をセット
-            if (this.Mode == ModeEnum.SINEPWM_CONVERTER               //正弦波PWMコンバータ
-                || this.Mode == ModeEnum.SINEPWM_VECTOR_CONVERTER     //正弦波PWMベクトルコンバータ
-                || this.Mode == ModeEnum.TRAPPWM_CONVERTER)           //台形波PWMコンバータ
+            if (this.Mode == ModeEnum.A_Chop_Buck_DCDC         //降圧チョッパ
+                || this.Mode == ModeEnum.A_DC_AC_Lock          //3相インバータ 直流ロック
+                || this.Mode == ModeEnum.A_Chop_Boost_DCDC)    //昇圧チョッパ
             {
                 this.LblIo = CommonResource.LblText_Io_Apeak;
                 this.Duty = ubean.Input.Duty.IsSweep ? SWEEPMARK : ubean.Input.Duty.Value.ToString();
@@ -297,22 +297,22 @@ namespace IGBTSim.Bean.Result
 
             this.RgOn = ubean.Rg.Rg_On.IsSweep ? SWEEPMARK : ubean.Rg.Rg_On.Value.ToString();
             this.RgOff = ubean.Rg.Rg_Off.IsSweep ? SWEEPMARK : ubean.Rg.Rg_Off.Value.ToString();
-            if (this.Mode == ModeEnum.TRAPPWM_INVERTER             //台形波インバータ
-                || this.Mode == ModeEnum.SINEPWM_3_5LEVEL_INVERTER//3/5レベルインバータ
-                || this.Mode == ModeEnum.SINEPWM_3LEVEL_INVERTER     //3レベルインバータ
-                || this.Mode == ModeEnum.SINEPWM_3LEVEL_CONVERTER     //3レベルコンバータ
-                || this.Mode == ModeEnum.SINEPWM_5LEVEL_INVERTER     //5レベルインバータ
-                || this.Mode == ModeEnum.SINEPWM_5LEVEL_CONVERTER     //5レベルコンバータ
-                || this.Mode == ModeEnum.SINEPWM_SCHOOLBUS_INVERTER   //スクールバス2レベルインバータ
-                || this.Mode == ModeEnum.SINEPWM_SCHOOLBUS_CONVERTER  //スクールバス3レベルコンバータ
-                || this.Mode == ModeEnum.SINEPWM_3LEVEL_INVERTER_TYPE2    //3レベルインバータ（タイプ2）
-                || this.Mode == ModeEnum.SINEPWM_3LEVEL_CONVERTER_TYPE2   //3レベルコンバータ（タイプ2）
-                || this.Mode == ModeEnum.SINEPWM_5LEVEL_INVERTER_TYPE2    //5レベルインバータ（タイプ2）
-                || this.Mode == ModeEnum.SINEPWM_5LEVEL_CONVERTER_TYPE2   //5レベルコンバータ（タイプ2）
-                || this.Mode == ModeEnum.SINEPWM_3LEVEL_INVERTER_TYPE3    //3レベルインバータ（タイプ3）
-                || this.Mode == ModeEnum.SINEPWM_3LEVEL_CONVERTER_TYPE3   //3レベルコンバータ（タイプ3）
-                || this.Mode == ModeEnum.SINEPWM_5LEVEL_INVERTER_TYPE3    //5レベルインバータ（タイプ3）
-                || this.Mode == ModeEnum.SINEPWM_5LEVEL_CONVERTER_TYPE3)  //5レベルコンバータ（タイプ3）
+            if (this.Mode == ModeEnum.A_3PhA_DC_AC_AT_NPC           //AT-NPC 正弦波
+                || this.Mode == ModeEnum.A_2PhA_DC_AC_AT_NPC        //AT-NPC 3次高調波重畳
+                || this.Mode == ModeEnum.A_3PhB_DC_AC_AT_NPC        //AT-NPC 空間ベクトル
+                || this.Mode == ModeEnum.A_3PhA_DC_AC_I_NPC         //I-NPC 正弦波
+                || this.Mode == ModeEnum.A_2PhB_DC_AC_AT_NPC        //AT-NPC 2相変調A
+                || this.Mode == ModeEnum.A_3PhB_DC_AC_I_NPC         //I-NPC 空間ベクトル
+                || this.Mode == ModeEnum.A_2PhA_DC_AC_I_NPC         //I-NPC 3次高調波重畳
+                || this.Mode == ModeEnum.A_2PhB_DC_AC_I_NPC         //I-NPC 2相変調A
+                || this.Mode == ModeEnum.NPC_CLASS_T_3PhA_DC_AC     //T-NPC 正弦波
+                || this.Mode == ModeEnum.NPC_CLASS_T_3PhB_DC_AC     //T-NPC 空間ベクトル
+                || this.Mode == ModeEnum.NPC_CLASS_T_2PhA_DC_AC     //T-NPC 3次高調波重畳
+                || this.Mode == ModeEnum.NPC_CLASS_T_2PhB_DC_AC     //T-NPC 2相変調A
+                || this.Mode == ModeEnum.NPC_CLASS_A_3PhA_DC_AC     //A-NPC 正弦波
+                || this.Mode == ModeEnum.NPC_CLASS_A_3PhB_DC_AC     //A-NPC 空間ベクトル
+                || this.Mode == ModeEnum.NPC_CLASS_A_2PhA_DC_AC     //A-NPC 3次高調波重畳
+                || this.Mode == ModeEnum.NPC_CLASS_A_2PhB_DC_AC)    //A-NPC 2相変調A
             {
                 this.RgOnR = ubean.Rg.Rg_On_R.IsSweep ? SWEEPMARK : ubean.Rg.Rg_On_R.Value.ToString();
                 this.RgOffR = ubean.Rg.Rg_Off_R.IsSweep ? SWEEPMARK : ubean.Rg.Rg_Off_R.Value.ToString();
@@ -331,19 +331,19 @@ namespace IGBTSim.Bean.Result
             }
 
             //T2（注：ほとんどのモードでで"T2"の文字列は使われていない）
-            if (this.Mode == ModeEnum.TRAPPWM_INVERTER              //台形波インバータ
-                || this.Mode == ModeEnum.SINEPWM_3LEVEL_INVERTER      //3レベルインバータ
-                || this.Mode == ModeEnum.SINEPWM_3_5LEVEL_INVERTER    //3/5レベルインバータ
-                || this.Mode == ModeEnum.SINEPWM_5LEVEL_INVERTER)     //5レベルインバータ
+            if (this.Mode == ModeEnum.A_3PhA_DC_AC_AT_NPC        //AT-NPC 正弦波
+                || this.Mode == ModeEnum.A_3PhB_DC_AC_AT_NPC     //AT-NPC 空間ベクトル
+                || this.Mode == ModeEnum.A_2PhA_DC_AC_AT_NPC     //AT-NPC 3次高調波重畳
+                || this.Mode == ModeEnum.A_2PhB_DC_AC_AT_NPC)    //AT-NPC 2相変調A
             {
                 this.LblLossD2 = "T2 Recovery";
                 this.LblTempD2 = "T2";
             }
 
             //相/アーム
-            if (this.Mode == ModeEnum.THREEPHASE_INVERTER           //トライフェイズインバータ
-                || this.Mode == ModeEnum.SINEPWM_VECTOR_CONVERTER   //正弦波PWMベクトルコンバータ
-                || this.Mode == ModeEnum.TRAPPWM_CONVERTER)         //台形波PWMコンバータ
+            if (this.Mode == ModeEnum.A_DC_AC                  //3相インバータ 正弦波
+                || this.Mode == ModeEnum.A_DC_AC_Lock          //3相インバータ 直流ロック
+                || this.Mode == ModeEnum.A_Chop_Boost_DCDC)    //昇圧チョッパ
             {
                 CultureInfo culture = Thread.CurrentThread.CurrentCulture;
 

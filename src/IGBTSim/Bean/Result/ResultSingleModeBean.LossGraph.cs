@@ -114,24 +114,24 @@ namespace IGBTSim.Bean.Result
 			lstY = null;
 
 
-			if (Mode == DefVal.ModeEnum.Mode5_2WM
-				|| Mode == DefVal.ModeEnum.Mode6_DIACT
-				|| Mode == DefVal.ModeEnum.Mode7_DTCact
-				|| Mode == DefVal.ModeEnum.Mode8_TorrmAct
-				|| Mode == DefVal.ModeEnum.Mode9_SWAct
-				|| Mode == DefVal.ModeEnum.Mode14_1WM1D
-				|| Mode == DefVal.ModeEnum.Mode17_3
-				|| Mode == DefVal.ModeEnum.Mode18_4
-				|| Mode == DefVal.ModeEnum.Mode19_5
-				|| Mode == DefVal.ModeEnum.Mode20_6
-				|| Mode == DefVal.ModeEnum.Mode10_DIACTDIO
-				|| Mode == DefVal.ModeEnum.Mode11_DIACT2
-				|| Mode == DefVal.ModeEnum.Mode12_DIACTEX2
-				|| Mode == DefVal.ModeEnum.Mode13_DIACTEX1
-				|| Mode == DefVal.ModeEnum.Mode23_BC
-				|| Mode == DefVal.ModeEnum.Mode24_DAB
-				|| Mode == DefVal.ModeEnum.Mode25_PC
-				|| Mode == DefVal.ModeEnum.Mode26_CCoil
+			if (Mode == DefVal.ModeEnum.A_Chop_Buck_DCDC
+				|| Mode == DefVal.ModeEnum.A_3PhA_DC_AC_AT_NPC
+				|| Mode == DefVal.ModeEnum.A_3PhB_DC_AC_AT_NPC
+				|| Mode == DefVal.ModeEnum.A_2PhA_DC_AC_AT_NPC
+				|| Mode == DefVal.ModeEnum.A_2PhB_DC_AC_AT_NPC
+				|| Mode == DefVal.ModeEnum.A_Chop_Boost_DCDC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_T_3PhA_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_T_3PhB_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_T_2PhA_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_T_2PhB_DC_AC
+				|| Mode == DefVal.ModeEnum.A_3PhA_DC_AC_I_NPC
+				|| Mode == DefVal.ModeEnum.A_3PhB_DC_AC_I_NPC
+				|| Mode == DefVal.ModeEnum.A_2PhA_DC_AC_I_NPC
+				|| Mode == DefVal.ModeEnum.A_2PhB_DC_AC_I_NPC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC
 				)
 			{
 				lstY = scbean.Results.Select(srslt =>
@@ -167,10 +167,10 @@ namespace IGBTSim.Bean.Result
 				LossGraph.LineBeans.Add(wkBeanP2off);
 
 
-				if (Mode == DefVal.ModeEnum.Mode6_DIACT
-					|| Mode == DefVal.ModeEnum.Mode7_DTCact
-					|| Mode == DefVal.ModeEnum.Mode8_TorrmAct
-					|| Mode == DefVal.ModeEnum.Mode9_SWAct)
+				if (Mode == DefVal.ModeEnum.A_3PhA_DC_AC_AT_NPC
+					|| Mode == DefVal.ModeEnum.A_3PhB_DC_AC_AT_NPC
+					|| Mode == DefVal.ModeEnum.A_2PhA_DC_AC_AT_NPC
+					|| Mode == DefVal.ModeEnum.A_2PhB_DC_AC_AT_NPC)
 				{
 					lstY = scbean.Results.Select(srslt =>
 						srslt.Result.LossResults.LossResults.Fwd2.Prr).ToList();
@@ -184,20 +184,20 @@ namespace IGBTSim.Bean.Result
 
 			lstY = null;
 
-			if (Mode == DefVal.ModeEnum.Mode5_2WM
-				|| Mode == DefVal.ModeEnum.Mode14_1WM1D
-				|| Mode == DefVal.ModeEnum.Mode17_3
-				|| Mode == DefVal.ModeEnum.Mode18_4
-				|| Mode == DefVal.ModeEnum.Mode19_5
-				|| Mode == DefVal.ModeEnum.Mode20_6
-				|| Mode == DefVal.ModeEnum.Mode10_DIACTDIO
-				|| Mode == DefVal.ModeEnum.Mode11_DIACT2
-				|| Mode == DefVal.ModeEnum.Mode12_DIACTEX2
-				|| Mode == DefVal.ModeEnum.Mode13_DIACTEX1
-				|| Mode == DefVal.ModeEnum.Mode23_BC
-				|| Mode == DefVal.ModeEnum.Mode24_DAB
-				|| Mode == DefVal.ModeEnum.Mode25_PC
-				|| Mode == DefVal.ModeEnum.Mode26_CCoil)
+			if (Mode == DefVal.ModeEnum.A_Chop_Buck_DCDC
+				|| Mode == DefVal.ModeEnum.A_Chop_Boost_DCDC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_T_3PhA_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_T_3PhB_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_T_2PhA_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_T_2PhB_DC_AC
+				|| Mode == DefVal.ModeEnum.A_3PhA_DC_AC_I_NPC
+				|| Mode == DefVal.ModeEnum.A_3PhB_DC_AC_I_NPC
+				|| Mode == DefVal.ModeEnum.A_2PhA_DC_AC_I_NPC
+				|| Mode == DefVal.ModeEnum.A_2PhB_DC_AC_I_NPC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC)
 			{
 				lstY = scbean.Results.Select(srslt =>
 					srslt.Result.LossResults.LossResults.Fwd2.Total).ToList();
@@ -228,10 +228,10 @@ namespace IGBTSim.Bean.Result
 
 			lstY = null;
 
-			if (Mode == DefVal.ModeEnum.Mode23_BC
-				|| Mode == DefVal.ModeEnum.Mode24_DAB
-				|| Mode == DefVal.ModeEnum.Mode25_PC
-				|| Mode == DefVal.ModeEnum.Mode26_CCoil)
+			if (Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC)
 			{
 				lstY = scbean.Results.Select(srslt =>
 					srslt.Result.LossResults.LossResults.Igbt5.Total).ToList();
@@ -270,14 +270,14 @@ namespace IGBTSim.Bean.Result
 
 			lstY = null;
 
-			if (Mode == DefVal.ModeEnum.Mode10_DIACTDIO
-				|| Mode == DefVal.ModeEnum.Mode11_DIACT2
-				|| Mode == DefVal.ModeEnum.Mode12_DIACTEX2
-				|| Mode == DefVal.ModeEnum.Mode13_DIACTEX1
-				|| Mode == DefVal.ModeEnum.Mode23_BC
-				|| Mode == DefVal.ModeEnum.Mode24_DAB
-				|| Mode == DefVal.ModeEnum.Mode25_PC
-				|| Mode == DefVal.ModeEnum.Mode26_CCoil)
+			if (Mode == DefVal.ModeEnum.A_3PhA_DC_AC_I_NPC
+				|| Mode == DefVal.ModeEnum.A_3PhB_DC_AC_I_NPC
+				|| Mode == DefVal.ModeEnum.A_2PhA_DC_AC_I_NPC
+				|| Mode == DefVal.ModeEnum.A_2PhB_DC_AC_I_NPC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC
+				|| Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC)
 			{
 				lstY = scbean.Results.Select(srslt =>
 					srslt.Result.LossResults.LossResults.Fwd5.Total).ToList();

@@ -98,16 +98,16 @@ namespace IGBTSim.Bean.Result
 			lBean.Data_Y.AddRange(yvals);
 			TempGraph.LineBeans.Add(lBean);
 
-			if (this.Mode == DefVal.ModeEnum.SW2in1 || this.Mode == DefVal.ModeEnum.ON2in1
-				|| this.Mode == DefVal.ModeEnum.REC2in1 || this.Mode == DefVal.ModeEnum.CON2in1
-				|| this.Mode == DefVal.ModeEnum.SS2in1
-				|| this.Mode == DefVal.ModeEnum.SW2in1_FourSeries || this.Mode == DefVal.ModeEnum.ON2in1_FourSeries
-				|| this.Mode == DefVal.ModeEnum.REC2in1_FourSeries || this.Mode == DefVal.ModeEnum.CON2in1_FourSeries
-				|| this.Mode == DefVal.ModeEnum.SW3in1 || this.Mode == DefVal.ModeEnum.ON3in1
-				|| this.Mode == DefVal.ModeEnum.REC3in1 || this.Mode == DefVal.ModeEnum.CON3in1
-				|| this.Mode == DefVal.ModeEnum.SS3in1
-				|| this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
-				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			if (this.Mode == DefVal.ModeEnum.A_3PhA_DC_AC_AT_NPC || this.Mode == DefVal.ModeEnum.A_3PhB_DC_AC_AT_NPC
+				|| this.Mode == DefVal.ModeEnum.A_2PhA_DC_AC_AT_NPC || this.Mode == DefVal.ModeEnum.A_2PhB_DC_AC_AT_NPC
+				|| this.Mode == DefVal.ModeEnum.A_Chop_Buck_DCDC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_T_3PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_T_3PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_T_2PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_T_2PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.A_3PhA_DC_AC_I_NPC || this.Mode == DefVal.ModeEnum.A_3PhB_DC_AC_I_NPC
+				|| this.Mode == DefVal.ModeEnum.A_2PhA_DC_AC_I_NPC || this.Mode == DefVal.ModeEnum.A_2PhB_DC_AC_I_NPC
+				|| this.Mode == DefVal.ModeEnum.A_Chop_Boost_DCDC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC)
 			{
 				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Igbt2.Tj_Max).ToList();
 				lBean = new LineBean { PlotName = "Tj-Max(T2)" };
@@ -122,14 +122,14 @@ namespace IGBTSim.Bean.Result
 				TempGraph.LineBeans.Add(lBean);
 			}
 
-			if (this.Mode == DefVal.ModeEnum.SW2in1
-				|| this.Mode == DefVal.ModeEnum.SW2in1_FourSeries || this.Mode == DefVal.ModeEnum.ON2in1_FourSeries
-				|| this.Mode == DefVal.ModeEnum.REC2in1_FourSeries || this.Mode == DefVal.ModeEnum.CON2in1_FourSeries
-				|| this.Mode == DefVal.ModeEnum.SW3in1 || this.Mode == DefVal.ModeEnum.ON3in1
-				|| this.Mode == DefVal.ModeEnum.REC3in1 || this.Mode == DefVal.ModeEnum.CON3in1
-				|| this.Mode == DefVal.ModeEnum.SS3in1
-				|| this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
-				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			if (this.Mode == DefVal.ModeEnum.A_3PhA_DC_AC_AT_NPC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_T_3PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_T_3PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_T_2PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_T_2PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.A_3PhA_DC_AC_I_NPC || this.Mode == DefVal.ModeEnum.A_3PhB_DC_AC_I_NPC
+				|| this.Mode == DefVal.ModeEnum.A_2PhA_DC_AC_I_NPC || this.Mode == DefVal.ModeEnum.A_2PhB_DC_AC_I_NPC
+				|| this.Mode == DefVal.ModeEnum.A_Chop_Boost_DCDC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC)
 			{
 				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Fwd2.Tj_Max).ToList();
 				lBean = new LineBean { PlotName = "Tj-Max(D2)" };
@@ -144,16 +144,16 @@ namespace IGBTSim.Bean.Result
 				TempGraph.LineBeans.Add(lBean);
 			}
 
-			if (this.Mode == DefVal.ModeEnum.SW2in1 || this.Mode == DefVal.ModeEnum.ON2in1
-				|| this.Mode == DefVal.ModeEnum.REC2in1 || this.Mode == DefVal.ModeEnum.CON2in1
-				|| this.Mode == DefVal.ModeEnum.SS2in1
-				|| this.Mode == DefVal.ModeEnum.SW2in1_FourSeries || this.Mode == DefVal.ModeEnum.ON2in1_FourSeries
-				|| this.Mode == DefVal.ModeEnum.REC2in1_FourSeries || this.Mode == DefVal.ModeEnum.CON2in1_FourSeries
-				|| this.Mode == DefVal.ModeEnum.SW3in1 || this.Mode == DefVal.ModeEnum.ON3in1
-				|| this.Mode == DefVal.ModeEnum.REC3in1 || this.Mode == DefVal.ModeEnum.CON3in1
-				|| this.Mode == DefVal.ModeEnum.SS3in1
-				|| this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
-				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			if (this.Mode == DefVal.ModeEnum.A_3PhA_DC_AC_AT_NPC || this.Mode == DefVal.ModeEnum.A_3PhB_DC_AC_AT_NPC
+				|| this.Mode == DefVal.ModeEnum.A_2PhA_DC_AC_AT_NPC || this.Mode == DefVal.ModeEnum.A_2PhB_DC_AC_AT_NPC
+				|| this.Mode == DefVal.ModeEnum.A_Chop_Buck_DCDC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_T_3PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_T_3PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_T_2PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_T_2PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.A_3PhA_DC_AC_I_NPC || this.Mode == DefVal.ModeEnum.A_3PhB_DC_AC_I_NPC
+				|| this.Mode == DefVal.ModeEnum.A_2PhA_DC_AC_I_NPC || this.Mode == DefVal.ModeEnum.A_2PhB_DC_AC_I_NPC
+				|| this.Mode == DefVal.ModeEnum.A_Chop_Boost_DCDC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC)
 			{
 				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Case2.Tc_Max).ToList();
 				lBean = new LineBean { PlotName = "Tc2-Max" };
@@ -168,14 +168,14 @@ namespace IGBTSim.Bean.Result
 				TempGraph.LineBeans.Add(lBean);
 			}
 
-			if (this.Mode == DefVal.ModeEnum.SW2in1
-				|| this.Mode == DefVal.ModeEnum.SW2in1_FourSeries || this.Mode == DefVal.ModeEnum.ON2in1_FourSeries
-				|| this.Mode == DefVal.ModeEnum.REC2in1_FourSeries || this.Mode == DefVal.ModeEnum.CON2in1_FourSeries
-				|| this.Mode == DefVal.ModeEnum.SW3in1 || this.Mode == DefVal.ModeEnum.ON3in1
-				|| this.Mode == DefVal.ModeEnum.REC3in1 || this.Mode == DefVal.ModeEnum.CON3in1
-				|| this.Mode == DefVal.ModeEnum.SS3in1
-				|| this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
-				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			if (this.Mode == DefVal.ModeEnum.A_3PhA_DC_AC_AT_NPC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_T_3PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_T_3PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_T_2PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_T_2PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.A_3PhA_DC_AC_I_NPC || this.Mode == DefVal.ModeEnum.A_3PhB_DC_AC_I_NPC
+				|| this.Mode == DefVal.ModeEnum.A_2PhA_DC_AC_I_NPC || this.Mode == DefVal.ModeEnum.A_2PhB_DC_AC_I_NPC
+				|| this.Mode == DefVal.ModeEnum.A_Chop_Boost_DCDC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC)
 			{
 				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.FwdCase2.Tc_Max).ToList();
 				lBean = new LineBean { PlotName = "TcD2-Max" };
@@ -190,8 +190,8 @@ namespace IGBTSim.Bean.Result
 				TempGraph.LineBeans.Add(lBean);
 			}
 
-			if (this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
-				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			if (this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC)
 			{
 				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Igbt5.Tj_Max).ToList();
 				lBean = new LineBean { PlotName = "Tj-Max(T5)" };
@@ -206,10 +206,10 @@ namespace IGBTSim.Bean.Result
 				TempGraph.LineBeans.Add(lBean);
 			}
 
-			if (this.Mode == DefVal.ModeEnum.SW3in1 || this.Mode == DefVal.ModeEnum.ON3in1
-				|| this.Mode == DefVal.ModeEnum.REC3in1 || this.Mode == DefVal.ModeEnum.CON3in1
-				|| this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
-				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			if (this.Mode == DefVal.ModeEnum.A_3PhA_DC_AC_I_NPC || this.Mode == DefVal.ModeEnum.A_3PhB_DC_AC_I_NPC
+				|| this.Mode == DefVal.ModeEnum.A_2PhA_DC_AC_I_NPC || this.Mode == DefVal.ModeEnum.A_2PhB_DC_AC_I_NPC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC)
 			{
 				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Fwd5.Tj_Max).ToList();
 				lBean = new LineBean { PlotName = "Tj-Max(D5)" };
@@ -224,8 +224,8 @@ namespace IGBTSim.Bean.Result
 				TempGraph.LineBeans.Add(lBean);
 			}
 
-			if (this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
-				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			if (this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC)
 			{
 				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.Case5.Tc_Max).ToList();
 				lBean = new LineBean { PlotName = "Tc5-Max" };
@@ -240,10 +240,10 @@ namespace IGBTSim.Bean.Result
 				TempGraph.LineBeans.Add(lBean);
 			}
 
-			if (this.Mode == DefVal.ModeEnum.SW3in1 || this.Mode == DefVal.ModeEnum.ON3in1
-				|| this.Mode == DefVal.ModeEnum.REC3in1 || this.Mode == DefVal.ModeEnum.CON3in1
-				|| this.Mode == DefVal.ModeEnum.SW4in1 || this.Mode == DefVal.ModeEnum.ON4in1
-				|| this.Mode == DefVal.ModeEnum.REC4in1 || this.Mode == DefVal.ModeEnum.CON4in1)
+			if (this.Mode == DefVal.ModeEnum.A_3PhA_DC_AC_I_NPC || this.Mode == DefVal.ModeEnum.A_3PhB_DC_AC_I_NPC
+				|| this.Mode == DefVal.ModeEnum.A_2PhA_DC_AC_I_NPC || this.Mode == DefVal.ModeEnum.A_2PhB_DC_AC_I_NPC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC
+				|| this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC || this.Mode == DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC)
 			{
 				yvals = scbean.Results.Select(srslt => srslt.Result.TempResults.TempResults.FwdCase5.Tc_Max).ToList();
 				lBean = new LineBean { PlotName = "TcD5-Max" };

@@ -33,32 +33,32 @@ namespace IGBTSim.Bean.Result
                 {
                     switch (Mode)
                     {
-                        case ModeEnum.Mode14:
-                        case ModeEnum.Mode15:
-                        case ModeEnum.Mode16:
+                        case ModeEnum.A_Chop_Boost_DCDC:
+                        case ModeEnum.A_3PhB_DC_AC:
+                        case ModeEnum.A_DC_AC_Lock:
                             output = CalcRslt.TempResults.TempResults.FwdCase1.Tc_Max;
                             break;
-                        case ModeEnum.Mode1:
-                        case ModeEnum.Mode2:
-                        case ModeEnum.Mode3:
-                        case ModeEnum.Mode4:
-                        case ModeEnum.Mode5:
-                        case ModeEnum.Mode6:
-                        case ModeEnum.Mode7:
-                        case ModeEnum.Mode8:
-                        case ModeEnum.Mode9:
-                        case ModeEnum.Mode10:
-                        case ModeEnum.Mode11:
-                        case ModeEnum.Mode12:
-                        case ModeEnum.Mode13:
-                        case ModeEnum.Mode17:
-                        case ModeEnum.Mode18:
-                        case ModeEnum.Mode19:
-                        case ModeEnum.Mode20:
-                        case ModeEnum.Mode23:
-                        case ModeEnum.Mode24:
-                        case ModeEnum.Mode25:
-                        case ModeEnum.Mode26:
+                        case ModeEnum.A_DC_AC:
+                        case ModeEnum.A_2PhA_DC_AC:
+                        case ModeEnum.A_2PhB_DC_AC:
+                        case ModeEnum.A_3PhA_DC_AC:
+                        case ModeEnum.A_Chop_Buck_DCDC:
+                        case ModeEnum.A_3PhA_DC_AC_AT_NPC:
+                        case ModeEnum.A_3PhB_DC_AC_AT_NPC:
+                        case ModeEnum.A_2PhA_DC_AC_AT_NPC:
+                        case ModeEnum.A_2PhB_DC_AC_AT_NPC:
+                        case ModeEnum.A_3PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_3PhB_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhB_DC_AC_I_NPC:
+                        case ModeEnum.NPC_CLASS_T_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_2PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhB_DC_AC:
                             switch (Type)
                             {
                                 case 5:
@@ -99,32 +99,32 @@ namespace IGBTSim.Bean.Result
                 {
                     switch (Mode)
                     {
-                        case ModeEnum.Mode14:
-                        case ModeEnum.Mode15:
-                        case ModeEnum.Mode16:
+                        case ModeEnum.A_Chop_Boost_DCDC:
+                        case ModeEnum.A_3PhB_DC_AC:
+                        case ModeEnum.A_DC_AC_Lock:
                             output = CalcRslt.TempResults.TempResults.FwdCase1.Tc_Ave;
                             break;
-                        case ModeEnum.Mode1:
-                        case ModeEnum.Mode2:
-                        case ModeEnum.Mode3:
-                        case ModeEnum.Mode4:
-                        case ModeEnum.Mode5:
-                        case ModeEnum.Mode6:
-                        case ModeEnum.Mode7:
-                        case ModeEnum.Mode8:
-                        case ModeEnum.Mode9:
-                        case ModeEnum.Mode10:
-                        case ModeEnum.Mode11:
-                        case ModeEnum.Mode12:
-                        case ModeEnum.Mode13:
-                        case ModeEnum.Mode17:
-                        case ModeEnum.Mode18:
-                        case ModeEnum.Mode19:
-                        case ModeEnum.Mode20:
-                        case ModeEnum.Mode23:
-                        case ModeEnum.Mode24:
-                        case ModeEnum.Mode25:
-                        case ModeEnum.Mode26:
+                        case ModeEnum.A_DC_AC:
+                        case ModeEnum.A_2PhA_DC_AC:
+                        case ModeEnum.A_2PhB_DC_AC:
+                        case ModeEnum.A_3PhA_DC_AC:
+                        case ModeEnum.A_Chop_Buck_DCDC:
+                        case ModeEnum.A_3PhA_DC_AC_AT_NPC:
+                        case ModeEnum.A_3PhB_DC_AC_AT_NPC:
+                        case ModeEnum.A_2PhA_DC_AC_AT_NPC:
+                        case ModeEnum.A_2PhB_DC_AC_AT_NPC:
+                        case ModeEnum.A_3PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_3PhB_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhB_DC_AC_I_NPC:
+                        case ModeEnum.NPC_CLASS_T_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_2PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhB_DC_AC:
                             switch (Type)
                             {
                                 case 5:
@@ -165,24 +165,24 @@ namespace IGBTSim.Bean.Result
                 {
                     switch (Mode)
                     {
-                        case ModeEnum.Mode5:
-                        case ModeEnum.Mode6:
-                        case ModeEnum.Mode7:
-                        case ModeEnum.Mode8:
-                        case ModeEnum.Mode9:
-                        case ModeEnum.Mode10:
-                        case ModeEnum.Mode11:
-                        case ModeEnum.Mode12:
-                        case ModeEnum.Mode13:
-                        case ModeEnum.Mode14:
-                        case ModeEnum.Mode17:
-                        case ModeEnum.Mode18:
-                        case ModeEnum.Mode19:
-                        case ModeEnum.Mode20:
-                        case ModeEnum.Mode23:
-                        case ModeEnum.Mode24:
-                        case ModeEnum.Mode25:
-                        case ModeEnum.Mode26:
+                        case ModeEnum.A_Chop_Buck_DCDC:
+                        case ModeEnum.A_3PhA_DC_AC_AT_NPC:
+                        case ModeEnum.A_3PhB_DC_AC_AT_NPC:
+                        case ModeEnum.A_2PhA_DC_AC_AT_NPC:
+                        case ModeEnum.A_2PhB_DC_AC_AT_NPC:
+                        case ModeEnum.A_3PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_3PhB_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhB_DC_AC_I_NPC:
+                        case ModeEnum.A_Chop_Boost_DCDC:
+                        case ModeEnum.NPC_CLASS_T_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_2PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhB_DC_AC:
                             output = CalcRslt.TempResults.TempResults.Case2.Tc_Max;
                             break;
                     }
@@ -199,24 +199,24 @@ namespace IGBTSim.Bean.Result
                 {
                     switch (Mode)
                     {
-                        case ModeEnum.Mode5:
-                        case ModeEnum.Mode6:
-                        case ModeEnum.Mode7:
-                        case ModeEnum.Mode8:
-                        case ModeEnum.Mode9:
-                        case ModeEnum.Mode10:
-                        case ModeEnum.Mode11:
-                        case ModeEnum.Mode12:
-                        case ModeEnum.Mode13:
-                        case ModeEnum.Mode14:
-                        case ModeEnum.Mode17:
-                        case ModeEnum.Mode18:
-                        case ModeEnum.Mode19:
-                        case ModeEnum.Mode20:
-                        case ModeEnum.Mode23:
-                        case ModeEnum.Mode24:
-                        case ModeEnum.Mode25:
-                        case ModeEnum.Mode26:
+                        case ModeEnum.A_Chop_Buck_DCDC:
+                        case ModeEnum.A_3PhA_DC_AC_AT_NPC:
+                        case ModeEnum.A_3PhB_DC_AC_AT_NPC:
+                        case ModeEnum.A_2PhA_DC_AC_AT_NPC:
+                        case ModeEnum.A_2PhB_DC_AC_AT_NPC:
+                        case ModeEnum.A_3PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_3PhB_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhB_DC_AC_I_NPC:
+                        case ModeEnum.A_Chop_Boost_DCDC:
+                        case ModeEnum.NPC_CLASS_T_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_2PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhB_DC_AC:
                             output = CalcRslt.TempResults.TempResults.Case2.Tc_Ave;
                             break;
                     }
@@ -233,22 +233,22 @@ namespace IGBTSim.Bean.Result
                 {
                     switch (Mode)
                     {
-                        case ModeEnum.Mode14:
+                        case ModeEnum.A_Chop_Boost_DCDC:
                             output = CalcRslt.TempResults.TempResults.FwdCase2.Tc_Max;
                             break;
-                        case ModeEnum.Mode5:
-                        case ModeEnum.Mode10:
-                        case ModeEnum.Mode11:
-                        case ModeEnum.Mode12:
-                        case ModeEnum.Mode13:
-                        case ModeEnum.Mode17:
-                        case ModeEnum.Mode18:
-                        case ModeEnum.Mode19:
-                        case ModeEnum.Mode20:
-                        case ModeEnum.Mode23:
-                        case ModeEnum.Mode24:
-                        case ModeEnum.Mode25:
-                        case ModeEnum.Mode26:
+                        case ModeEnum.A_Chop_Buck_DCDC:
+                        case ModeEnum.A_3PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_3PhB_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhB_DC_AC_I_NPC:
+                        case ModeEnum.NPC_CLASS_T_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_2PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhB_DC_AC:
                             switch (Type)
                             {
                                 case 5:
@@ -289,22 +289,22 @@ namespace IGBTSim.Bean.Result
                 {
                     switch (Mode)
                     {
-                        case ModeEnum.Mode14:
+                        case ModeEnum.A_Chop_Boost_DCDC:
                             output = CalcRslt.TempResults.TempResults.FwdCase2.Tc_Ave;
                             break;
-                        case ModeEnum.Mode5:
-                        case ModeEnum.Mode10:
-                        case ModeEnum.Mode11:
-                        case ModeEnum.Mode12:
-                        case ModeEnum.Mode13:
-                        case ModeEnum.Mode17:
-                        case ModeEnum.Mode18:
-                        case ModeEnum.Mode19:
-                        case ModeEnum.Mode20:
-                        case ModeEnum.Mode23:
-                        case ModeEnum.Mode24:
-                        case ModeEnum.Mode25:
-                        case ModeEnum.Mode26:
+                        case ModeEnum.A_Chop_Buck_DCDC:
+                        case ModeEnum.A_3PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_3PhB_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhB_DC_AC_I_NPC:
+                        case ModeEnum.NPC_CLASS_T_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_T_2PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhB_DC_AC:
                             switch (Type)
                             {
                                 case 5:
@@ -345,10 +345,10 @@ namespace IGBTSim.Bean.Result
                 {
                     switch (Mode)
                     {
-                        case ModeEnum.Mode23:
-                        case ModeEnum.Mode24:
-                        case ModeEnum.Mode25:
-                        case ModeEnum.Mode26:
+                        case ModeEnum.NPC_CLASS_A_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhB_DC_AC:
                             output = CalcRslt.TempResults.TempResults.Case5.Tc_Max;
                             break;
                     }
@@ -365,10 +365,10 @@ namespace IGBTSim.Bean.Result
                 {
                     switch (Mode)
                     {
-                        case ModeEnum.Mode23:
-                        case ModeEnum.Mode24:
-                        case ModeEnum.Mode25:
-                        case ModeEnum.Mode26:
+                        case ModeEnum.NPC_CLASS_A_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhB_DC_AC:
                             output = CalcRslt.TempResults.TempResults.Case5.Tc_Ave;
                             break;
                     }
@@ -385,16 +385,16 @@ namespace IGBTSim.Bean.Result
                 {
                     switch (Mode)
                     {
-                        case ModeEnum.Mode11:
-                        case ModeEnum.Mode10:
-                        case ModeEnum.Mode12:
-                        case ModeEnum.Mode13:
+                        case ModeEnum.A_3PhB_DC_AC_I_NPC:
+                        case ModeEnum.A_3PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhB_DC_AC_I_NPC:
                             output = CalcRslt.TempResults.TempResults.FwdCase5.Tc_Max;
                             break;
-                        case ModeEnum.Mode23:
-                        case ModeEnum.Mode24:
-                        case ModeEnum.Mode25:
-                        case ModeEnum.Mode26:
+                        case ModeEnum.NPC_CLASS_A_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhB_DC_AC:
                             switch (Type)
                             {
                                 case 5:
@@ -436,16 +436,16 @@ namespace IGBTSim.Bean.Result
                 {
                     switch (Mode)
                     {
-                        case ModeEnum.Mode11:
-                        case ModeEnum.Mode10:
-                        case ModeEnum.Mode12:
-                        case ModeEnum.Mode13:
+                        case ModeEnum.A_3PhB_DC_AC_I_NPC:
+                        case ModeEnum.A_3PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhA_DC_AC_I_NPC:
+                        case ModeEnum.A_2PhB_DC_AC_I_NPC:
                             output = CalcRslt.TempResults.TempResults.FwdCase5.Tc_Ave;
                             break;
-                        case ModeEnum.Mode23:
-                        case ModeEnum.Mode24:
-                        case ModeEnum.Mode25:
-                        case ModeEnum.Mode26:
+                        case ModeEnum.NPC_CLASS_A_3PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_3PhB_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhA_DC_AC:
+                        case ModeEnum.NPC_CLASS_A_2PhB_DC_AC:
                             switch (Type)
                             {
                                 case 5:
@@ -524,24 +524,24 @@ namespace IGBTSim.Bean.Result
                 {
                     switch (Mode)
                     {
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode17:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode18:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode19:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode20:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode13:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode14:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode12:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode5:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode6:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode7:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode8:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode9:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode10:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode11:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode23:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode24:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode25:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode26:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_3PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_3PhB_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_2PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_2PhB_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhB_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_Chop_Boost_DCDC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhA_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_Chop_Buck_DCDC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhA_DC_AC_AT_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhB_DC_AC_AT_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhA_DC_AC_AT_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhB_DC_AC_AT_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhA_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhB_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC:
                             output = CalcRslt.LossResults.LossResults.Igbt2.P_Sat;
                             break;
                     }
@@ -570,24 +570,24 @@ namespace IGBTSim.Bean.Result
                 {
                     switch (Mode)
                     {
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode17:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode18:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode19:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode20:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode13:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode14:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode12:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode5:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode6:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode7:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode8:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode9:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode10:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode11:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode23:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode24:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode25:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode26:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_3PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_3PhB_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_2PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_2PhB_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhB_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_Chop_Boost_DCDC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhA_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_Chop_Buck_DCDC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhA_DC_AC_AT_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhB_DC_AC_AT_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhA_DC_AC_AT_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhB_DC_AC_AT_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhA_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhB_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC:
                             output = CalcRslt.LossResults.LossResults.Igbt2.P_On;
                             break;
                     }
@@ -616,24 +616,24 @@ namespace IGBTSim.Bean.Result
                 {
                     switch (Mode)
                     {
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode17:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode18:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode19:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode20:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode13:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode14:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode12:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode5:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode6:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode7:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode8:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode9:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode10:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode11:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode23:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode24:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode25:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode26:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_3PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_3PhB_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_2PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_2PhB_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhB_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_Chop_Boost_DCDC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhA_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_Chop_Buck_DCDC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhA_DC_AC_AT_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhB_DC_AC_AT_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhA_DC_AC_AT_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhB_DC_AC_AT_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhA_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhB_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC:
                             output = CalcRslt.LossResults.LossResults.Igbt2.P_Off;
                             break;
                     }
@@ -662,26 +662,26 @@ namespace IGBTSim.Bean.Result
                 {
                     switch (Mode)
                     {
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode5:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode10:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode11:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode12:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode13:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode14:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode17:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode18:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode19:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode20:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode23:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode24:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode25:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode26:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_Chop_Buck_DCDC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhA_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhB_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhA_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhB_DC_AC_I_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_Chop_Boost_DCDC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_3PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_3PhB_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_2PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_T_2PhB_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_3PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_3PhB_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_2PhA_DC_AC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.NPC_CLASS_A_2PhB_DC_AC:
                             output = CalcRslt.LossResults.LossResults.Igbt2.Total;
                             break;
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode6:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode7:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode8:
-                        case IGBTCommon.Define.DefVal.ModeEnum.Mode9:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhA_DC_AC_AT_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_3PhB_DC_AC_AT_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhA_DC_AC_AT_NPC:
+                        case IGBTCommon.Define.DefVal.ModeEnum.A_2PhB_DC_AC_AT_NPC:
                             output = CalcRslt.LossResults.LossResults.Igbt2.Total + CalcRslt.LossResults.LossResults.Fwd2.Total;
                             break;
                     }
@@ -703,32 +703,32 @@ namespace IGBTSim.Bean.Result
         /// <summary>
         /// D1 があるモードか（降圧チョッパ以外）
         /// </summary>
-        private bool HasD1 { get { return Mode != ModeEnum.Mode5; } }
+        private bool HasD1 { get { return Mode != ModeEnum.A_Chop_Buck_DCDC; } }
 
         /// <summary>
         /// T2 があるモードか（昇圧チョッパ、3レベル回路）
         /// </summary>
-        private bool HasT2 { get { return Mode == ModeEnum.Mode14 || (Mode >= ModeEnum.Mode6 && Mode <= ModeEnum.Mode13) || Mode >= ModeEnum.Mode17; } }
+        private bool HasT2 { get { return Mode == ModeEnum.A_Chop_Boost_DCDC || (Mode >= ModeEnum.A_3PhA_DC_AC_AT_NPC && Mode <= ModeEnum.A_2PhB_DC_AC_I_NPC) || Mode >= ModeEnum.NPC_CLASS_T_3PhA_DC_AC; } }
 
         /// <summary>
         /// AT-NPC（T2 は逆阻止IGBTで、その逆回復損失を D2 の欄に持つ）か
         /// </summary>
-        private bool IsAtNpc { get { return Mode >= ModeEnum.Mode6 && Mode <= ModeEnum.Mode9; } }
+        private bool IsAtNpc { get { return Mode >= ModeEnum.A_3PhA_DC_AC_AT_NPC && Mode <= ModeEnum.A_2PhB_DC_AC_AT_NPC; } }
 
         /// <summary>
         /// D2 があるモードか（降圧チョッパ、I-NPC、T-NPC、A-NPC）
         /// </summary>
-        private bool HasD2 { get { return Mode == ModeEnum.Mode5 || (Mode >= ModeEnum.Mode10 && Mode <= ModeEnum.Mode13) || Mode >= ModeEnum.Mode17; } }
+        private bool HasD2 { get { return Mode == ModeEnum.A_Chop_Buck_DCDC || (Mode >= ModeEnum.A_3PhA_DC_AC_I_NPC && Mode <= ModeEnum.A_2PhB_DC_AC_I_NPC) || Mode >= ModeEnum.NPC_CLASS_T_3PhA_DC_AC; } }
 
         /// <summary>
         /// T5 があるモードか（A-NPC）
         /// </summary>
-        private bool HasT5 { get { return Mode >= ModeEnum.Mode23; } }
+        private bool HasT5 { get { return Mode >= ModeEnum.NPC_CLASS_A_3PhA_DC_AC; } }
 
         /// <summary>
         /// D5 があるモードか（I-NPC、A-NPC）
         /// </summary>
-        private bool HasD5 { get { return (Mode >= ModeEnum.Mode10 && Mode <= ModeEnum.Mode13) || Mode >= ModeEnum.Mode23; } }
+        private bool HasD5 { get { return (Mode >= ModeEnum.A_3PhA_DC_AC_I_NPC && Mode <= ModeEnum.A_2PhB_DC_AC_I_NPC) || Mode >= ModeEnum.NPC_CLASS_A_3PhA_DC_AC; } }
 
         private double? loss(bool has, Func<DeviceLossBean, double> value)
         {
