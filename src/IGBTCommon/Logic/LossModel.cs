@@ -120,9 +120,9 @@ namespace IGBTCommon.Logic
         internal static CircuitKind Circuit(ModeEnum mode)
         {
             int m = (int)mode;
-            if (m == 5) return CircuitKind.Buck;
-            if (m == 14) return CircuitKind.Boost;
-            if (m == 16) return CircuitKind.DcLock;
+            if (mode == ModeEnum.A_Chop_Buck_DCDC) return CircuitKind.Buck;
+            if (mode == ModeEnum.A_Chop_Boost_DCDC) return CircuitKind.Boost;
+            if (mode == ModeEnum.A_DC_AC_Lock) return CircuitKind.DcLock;
             if (m >= 6 && m <= 9) return CircuitKind.AtNpc;
             if (m >= 10 && m <= 13) return CircuitKind.INpc;
             if (m >= 17 && m <= 20) return CircuitKind.TNpc;
@@ -134,7 +134,7 @@ namespace IGBTCommon.Logic
         internal static ModulationKind Modulation(ModeEnum mode)
         {
             int m = (int)mode;
-            if (m == 15) return ModulationKind.TwoPhaseB;
+            if (mode == ModeEnum.A_3PhB_DC_AC) return ModulationKind.TwoPhaseB;
             int k = m <= 4 ? m : m <= 9 ? m - 5 : m <= 13 ? m - 9 : m <= 20 ? m - 16 : m - 22;
             return k == 2 ? ModulationKind.SpaceVector : k == 3 ? ModulationKind.ThirdHarmonic : k == 4 ? ModulationKind.TwoPhaseA : ModulationKind.Sinusoidal;
         }
