@@ -18,7 +18,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                     output = CalcRslt.TempResults.TempResults.Case1.Tc_Ave;
                 return output;
@@ -28,7 +28,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     switch (Mode)
@@ -94,7 +94,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     switch (Mode)
@@ -160,7 +160,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     switch (Mode)
@@ -194,7 +194,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     switch (Mode)
@@ -228,7 +228,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     switch (Mode)
@@ -284,7 +284,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     switch (Mode)
@@ -340,7 +340,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     switch (Mode)
@@ -360,7 +360,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     switch (Mode)
@@ -380,7 +380,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     switch (Mode)
@@ -431,7 +431,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     switch (Mode)
@@ -481,7 +481,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     if(!Ubean.IsTc_Fix)
@@ -494,7 +494,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     if(!Ubean.IsTc_Fix)
@@ -507,7 +507,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     output = CalcRslt.LossResults.LossResults.Igbt1.P_Sat;
@@ -553,7 +553,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     output = CalcRslt.LossResults.LossResults.Igbt1.P_On;
@@ -599,7 +599,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     output = CalcRslt.LossResults.LossResults.Igbt1.P_Off;
@@ -645,7 +645,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                 {
                     output = CalcRslt.LossResults.LossResults.Igbt1.Total;
@@ -693,7 +693,7 @@ namespace IGBTSim.Bean.Result
         {
             get
             {
-                double? output = (double?)null;
+                double? output = null;
                 if (CalcRslt != null)
                     output = CalcRslt.TempResults.TempResults.Igbt1.Tjc_Ave;
                 return output;
