@@ -505,7 +505,7 @@ namespace IGBTSim
 
             // 現保存情報をファイルから読み込む
             try {
-                var output = (CycleModeCSVItemName)XmlHelper.read<CycleModeCSVItemName>(Path.Combine(PatternFolder, Path.GetFileName(DefVal.FILE_CYCLEMODE_CSVITEM)));
+                var output = XmlHelper.read<CycleModeCSVItemName>(Path.Combine(PatternFolder, Path.GetFileName(DefVal.FILE_CYCLEMODE_CSVITEM)));
                 ((IPrevious)this).LoadPreviousDataEvent(output);
             } catch (Exception ex) {
                 ErrorHandle.ShowMessage(ex.Message);
@@ -623,8 +623,7 @@ namespace IGBTSim
 				ofd.RestoreDirectory = true;
 				if (ofd.ShowDialog() == DialogResult.OK)
 				{
-					object all = XmlHelper.read<DivideCalculationBeen>(ofd.FileName);
-					((IPrevious)this).LoadPreviousDataEvent((DivideCalculationBeen)all);
+					((IPrevious)this).LoadPreviousDataEvent(XmlHelper.read<DivideCalculationBeen>(ofd.FileName));
                     if(!IsPatternReadOk)
                     {
                         return;
@@ -687,9 +686,7 @@ namespace IGBTSim
         /// <returns></returns>
         List<string> IIGBTControl.Validation(Control sender)
         {
-				var ret = new List<string>();
-
-            return ret;
+            return new List<string>();
         }
 
         #endregion
@@ -1031,7 +1028,7 @@ namespace IGBTSim
             // 開始時間
             int iStartTime = 1;
             // 終了時間開始
-            int iEndTime1 = 0;
+            int iRangeStart = 0;
             // 終了時間
             int iEndTime = 0;
             // サンプリング数
@@ -1045,12 +1042,12 @@ namespace IGBTSim
                 if (i == 1)
                 {
                     // 終了時間開始に開始時間を設定する。
-                    iEndTime1 = iStartTime;
+                    iRangeStart = iStartTime;
                 }
                 else
                 {
                     // 終了時間開始に開始時間-重複なし数を設定する。
-                    iEndTime1 = iStartTime - OverlapNumber;
+                    iRangeStart = iStartTime - OverlapNumber;
                 }
 
                 // サイクルモードデータ数 < 開始時間 + 分割計算データ数 の場合
@@ -1074,11 +1071,11 @@ namespace IGBTSim
                 else
                 {
                     // サンプリング数に、既存サンプリング数 + (既存サンプリング数 × 重複なし数/分割計算データ数)を設定する。
-                    iSamplingNumber = SamplingNumber + (Convert.ToInt32(SamplingNumber * OverlapNumber / DivideDataNumber));
+                    iSamplingNumber = SamplingNumber + SamplingNumber * OverlapNumber / DivideDataNumber;
                 }
 
                 // 分割計算リストに値を設定する。
-                dgDivideList.Rows.Add(i.ToString(), "", iEndTime1.ToString(), iEndTime.ToString(), iSamplingNumber.ToString(), "");
+                dgDivideList.Rows.Add(i.ToString(), "", iRangeStart.ToString(), iEndTime.ToString(), iSamplingNumber.ToString(), "");
 
                 iStartTime += DivideDataNumber;
             }
@@ -1323,18 +1320,18 @@ namespace IGBTSim
             {
                 #region "処理対象の設定ファイルを取得する"
 
-                var CsvName = "";
+                var CsvDir = "";
                 if (PatternFolder != "")
                 {
-                    CsvName = PatternFolder;
+                    CsvDir = PatternFolder;
                 }
                 else
                 {
-                    CsvName = DefVal.DIR_CSVDATA;
+                    CsvDir = DefVal.DIR_CSVDATA;
                 }
 
                 // 処理対象CSVの接合用ファイル名のフォーマットに合致する接合用ファイル名情報を取得する。
-                var MergeFiles = new List<string>(Directory.GetFiles(CsvName, ModuleName + "_??.csv"));
+                var MergeFiles = new List<string>(Directory.GetFiles(CsvDir, ModuleName + "_??.csv"));
 
                 for (int i = MergeFiles.Count - 1; i > -1; i--)
                 {
@@ -1372,8 +1369,7 @@ namespace IGBTSim
                 {
                     #region "分割CSVファイル分割割り当て"
                     //CSVから1行ずつの全行集合に割り当てる
-                    var FilePath = MergeFilePath;
-                    var original = new List<string>(File.ReadAllLines(FilePath, Encoding.UTF8));
+                    var original = new List<string>(File.ReadAllLines(MergeFilePath, Encoding.UTF8));
 
                     var LineIndex = original.FindIndex(s =>
                         s.Contains(RelaceCrLf(LossGraphTitle_X)));
@@ -1393,8 +1389,8 @@ namespace IGBTSim
                                 lastLine = original[i];
                             }
                         }
-                        var items0 = lastLine.Split(',');
-                        beforeTime = Convert.ToDouble(items0[0]);
+                        var lastItems = lastLine.Split(',');
+                        beforeTime = Convert.ToDouble(lastItems[0]);
                         EndLineTimes.Add(beforeTime);
                     } else {
                         for (int i = LineIndex + 1 + DivideRange[index].OverLapNumber; i < original.Count; i++)
@@ -1431,9 +1427,8 @@ namespace IGBTSim
                 #region "全体ヘッダーを計算する"
                 //ヘッダーの値を取得する
                 CycleModeHeaders.Clear();
-                foreach (var rows in all)
+                foreach (var row in all)
                 {
-                    var row = rows;
                     var datarow = new CycleModeHeaderBean();
 
                     // 総合損失-素子単損失 
@@ -1582,8 +1577,7 @@ namespace IGBTSim
 
                     foreach (var line in all[0].GetRange(0, Index))
                     {
-                        var overlinetext = line;
-                        headerLines.AppendLine(overlinetext);
+                        headerLines.AppendLine(line);
                     }
                 }
                 // "総合損失-素子単損失,0.3364174		総合損失-システム損失,2.3364174"
@@ -1605,8 +1599,7 @@ namespace IGBTSim
 
                     foreach (var line in all[0].GetRange(GraphIndex - 1, 1))
                     {
-                        var overlinetext = line;
-                        headerLines.AppendLine(overlinetext);
+                        headerLines.AppendLine(line);
                     }
                 }
 
@@ -1694,8 +1687,7 @@ namespace IGBTSim
 
                     foreach (var line in all[0].GetRange(GraphIndex - 1, 1))
                     {
-                        var overlinetext = line;
-                        headerLines.AppendLine(overlinetext);
+                        headerLines.AppendLine(line);
                     }
                 }
 
@@ -1738,8 +1730,7 @@ namespace IGBTSim
                 // 処理を追加する
                 foreach (var line in datas)
                 {
-                    var overlinetext = line;
-                    StreamWriterLines.AppendLine(overlinetext);
+                    StreamWriterLines.AppendLine(line);
                 }
                 #endregion
 

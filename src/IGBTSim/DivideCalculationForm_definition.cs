@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using IGBTSim.Interface;
-using IGBTCommon;
 
 namespace IGBTSim
 {
