@@ -30,9 +30,8 @@ namespace Brilanix.Cryptography
         private static System.String DecodePassCode(System.Byte[] passCode)
         {
             Encryption encryption = new Encryption();
-            Assembly executingAssembly = System.Reflection.Assembly.GetExecutingAssembly();
-            System.String key = executingAssembly.ManifestModule.Name;
-            return (System.Text.Encoding.Unicode.GetString(encryption.GetRijndaelDecyptionData(passCode, key)));
+            System.String key = Assembly.GetExecutingAssembly().ManifestModule.Name;
+            return System.Text.Encoding.Unicode.GetString(encryption.GetRijndaelDecyptionData(passCode, key));
         }
     }
 }

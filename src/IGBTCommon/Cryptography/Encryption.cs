@@ -23,7 +23,7 @@ namespace Brilanix.Cryptography
         private Byte[] CreateEncryptionKey(System.String password)
         {
             MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-            Byte[] inputBuffer = Encoding.Unicode.GetBytes((password));
+            Byte[] inputBuffer = Encoding.Unicode.GetBytes(password);
             Byte[] hashCode = md5.ComputeHash(inputBuffer);
             Byte lastBits = 0;
             for (Int32 i = 0; i < hashCode.Length; i++)
@@ -74,24 +74,24 @@ namespace Brilanix.Cryptography
             }
             inputBuffer = DecryptBlock(data, data.Length - RJNDAEL_BLOCK_LENGTH * 2);
             DecrementBlockElements(inputBuffer, baseDecrementValue);
-            UInt32 block4 = BitConverter.ToUInt32(inputBuffer, 0);
-            UInt32 block5 = BitConverter.ToUInt32(inputBuffer, 4);
-            if (block4 != srcBlockSize)
+            UInt32 blockSize = BitConverter.ToUInt32(inputBuffer, 0);
+            UInt32 remainBlockLength = BitConverter.ToUInt32(inputBuffer, 4);
+            if (blockSize != srcBlockSize)
             {
                 throw new CryptographicException("Invalid block size has detected.");
             }
             UInt32 finalDataSize = (UInt32)(data.Length - RJNDAEL_BLOCK_LENGTH * 2);
-            if (block5 != RJNDAEL_BLOCK_LENGTH)
+            if (remainBlockLength != RJNDAEL_BLOCK_LENGTH)
             {
-                finalDataSize -= (UInt32)(RJNDAEL_BLOCK_LENGTH - block5);
+                finalDataSize -= (UInt32)(RJNDAEL_BLOCK_LENGTH - remainBlockLength);
             }
             Byte[] outputBuffer = new Byte[finalDataSize];
-            for (UInt32 i = 0; i < block4; ++i)
+            for (UInt32 i = 0; i < blockSize; ++i)
             {
                 UInt32 copySize = RJNDAEL_BLOCK_LENGTH;
-                if (i == block4 - 1)
+                if (i == blockSize - 1)
                 {
-                    copySize = block5;
+                    copySize = remainBlockLength;
                 }
                 inputBuffer = DecryptBlock(data, (Int32)(i * RJNDAEL_BLOCK_LENGTH));
                 baseDecrementValue = (Byte)i;
