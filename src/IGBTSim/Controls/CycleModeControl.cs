@@ -587,9 +587,11 @@ namespace IGBTSim.Controls
                 return;
             }
             dgvCycle.Rows.Clear();
+            dgvCycle.Rows.Add(b.RowDatas.Count);
+            int row = 0;
             foreach (CycleModeControlBean.DGVRowData d in b.RowDatas)
             {
-                DataGridViewRow r = dgvCycle.Rows[dgvCycle.Rows.Add()];
+                DataGridViewRow r = dgvCycle.Rows[row++];
                 string[] values = { d.Time, d.Fo, d.Fsw, d.Io, d.Pf, d.ModRate, d.Vdc, d.Mode, d.Duty };
                 DataGridViewColumn[] cols = { colTime, colFo, colFsw, colIo, colPf, colModRate, colVdc, colMode, colDuty };
                 for (int i = 0; i < cols.Length; i++)
