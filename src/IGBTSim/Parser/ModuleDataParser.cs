@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 
 using System.IO;
 using Brilanix.Cryptography;
@@ -1769,30 +1770,26 @@ namespace IGBTSim.Parser
         {
             T ret = variable;
             Type type = typeof(T);
-            try
+            if (type == typeof(double))
             {
-                if (type == typeof(double))
-                {
-                    if (!string.Empty.Equals(value)) ret = (dynamic)Convert.ToDouble(value);
-                }
-                else if (type == typeof(int))
-                {
-                    if (!string.Empty.Equals(value)) ret = (dynamic)Convert.ToInt32(value);
-                }
-                else if (type == typeof(string))
-                {
-                    ret = (dynamic)value;
-                }
-                else if (type == typeof(DateTime))
-                {
-                    if (!string.Empty.Equals(value)) ret = (dynamic)Convert.ToDateTime(value);
-                }
-                else
-                {
-                    ret = (T)Convert.ChangeType(value, typeof(T));
-                }
+                if (!string.Empty.Equals(value)) ret = (dynamic)Convert.ToDouble(value, CultureInfo.InvariantCulture);
             }
-            catch { }
+            else if (type == typeof(int))
+            {
+                if (!string.Empty.Equals(value)) ret = (dynamic)Convert.ToInt32(value, CultureInfo.InvariantCulture);
+            }
+            else if (type == typeof(string))
+            {
+                ret = (dynamic)value;
+            }
+            else if (type == typeof(DateTime))
+            {
+                if (!string.Empty.Equals(value)) ret = (dynamic)Convert.ToDateTime(value, CultureInfo.InvariantCulture);
+            }
+            else
+            {
+                ret = (T)Convert.ChangeType(value, typeof(T));
+            }
 
             return ret;
         }
