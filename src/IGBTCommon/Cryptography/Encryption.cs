@@ -22,9 +22,12 @@ namespace Brilanix.Cryptography
 
         private Byte[] CreateEncryptionKey(System.String password)
         {
-            MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
             Byte[] inputBuffer = Encoding.Unicode.GetBytes(password);
-            Byte[] hashCode = md5.ComputeHash(inputBuffer);
+            Byte[] hashCode;
+            using (MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider())
+            {
+                hashCode = md5.ComputeHash(inputBuffer);
+            }
             Byte lastBits = 0;
             for (Int32 i = 0; i < hashCode.Length; i++)
             {
